@@ -1,0 +1,31 @@
+using System;
+using GraphABCHelper;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using GraphABC;
+using static PABCSystem.PABCSystem;
+
+namespace UI_implementation______
+{
+/// <summary>
+/// Marker type. Its static constructor and HookUiImplStart have empty bodies, so calling the hook
+/// does nothing beyond initializing the type.
+/// </summary>
+[UiImplementationAttribute]
+public class UI_implementation______
+{
+
+	static UI_implementation______()
+	{
+	}
+
+	public static void HookUiImplStart()
+	{
+	}
+}
+
+public class UiImplementationAttribute : Attribute
+{
+}
+
+}

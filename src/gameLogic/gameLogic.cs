@@ -1,0 +1,332 @@
+namespace gameLogic
+{
+    /// <summary>
+    /// Starts a round, either with a generated maze or with one loaded from a file, and computes
+    /// the shortest route length.
+    /// </summary>
+    [GameFlow]
+    public class gameLogic
+    {
+        /// <summary>
+        /// Step count of the shortest route from start to exit; countPersentResult divides by it.
+        /// </summary>
+        public static int shortestPath;
+        public static void ResetReserved()
+        {
+        }
+        /// <summary>
+        /// Order matters: the maze is generated before the exit is chosen, and both happen before
+        /// drawing and before dijkstra. The key handler is attached last, once the player position
+        /// is set.
+        /// </summary>
+        public static void StartGame()
+        {
+            gameLogic_implementation______.gameLogic_implementation______.playerPathCount = 0;
+            gameInterface.gameInterface.drawGameInterface();
+            mazeGenerator.mazeGenerator.generateMaze();
+            setupFinishForRandomGeneratedMap();
+            mazeData.mazeData.drawMaze();
+            mazeData.mazeData.drawMazeGrid();
+            // Start and finish are drawn with the coordinate pairs swapped relative to their
+            // names; the player starts at sx,sy and wins on reaching fx,fy.
+            mazeData.mazeData.drawMazeStart(mazeData.mazeData.fx,mazeData.mazeData.fy);
+            mazeData.mazeData.drawMazeFinish(mazeData.mazeData.sx,mazeData.mazeData.sy);
+            gameLogic_implementation______.gameLogic_implementation______.PlayerX = mazeData.mazeData.sx;
+            gameLogic_implementation______.gameLogic_implementation______.PlayerY = mazeData.mazeData.sy;
+            shortestPath = dijkstra(mazeData.mazeData.sx, mazeData.mazeData.sy, mazeData.mazeData.fx, mazeData.mazeData.fy);
+            GraphABC.GraphABC.OnKeyDown = new GraphABC.v(gameLogic_implementation______.gameLogic_implementation______.movingOnKeyDown);
+            gameLogic_implementation______.gameLogic_implementation______.gameFinished = false;
+        }
+      /// <summary>
+      /// Picks the exit for a generated maze: an inner cell where at least three of its four
+      /// neighbours sum to zero. Among such cells, one with a value at least as large as the best
+      /// so far wins, and on ties the last one scanned is kept.
+      /// </summary>
+      public static void setupFinishForRandomGeneratedMap() {
+      	// Starting at -1 lets the first qualifying cell be accepted whatever its value, including
+      	// wall cells of zero.
+      	int wallOnSomePlace = -1;
+        for(int x = 1; x<= mazeData.mazeData.width - 1; x++)
+        {
+            for(int y= 1; y<= mazeData.mazeData.height - 1; y++)
+            {
+                // x and y run from 1 to size-1 and read one cell on each side, so the maze array
+                // must have indexes 0..width and 0..height.
+                if (mazeData.mazeData.maze[x].NullBasedArray[y - 0] >= wallOnSomePlace && 
+                   (mazeData.mazeData.maze[x - 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x + 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y + 1 - 0] == 0 ||
+                    mazeData.mazeData.maze[x - 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x + 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y - 1 - 0] == 0 ||
+                    mazeData.mazeData.maze[x - 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y - 1 - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y + 1 - 0] == 0 ||
+                    mazeData.mazeData.maze[x + 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y - 1 - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y + 1 - 0] == 0)
+                   )
+                {
+                    mazeData.mazeData.fx = x;
+                    mazeData.mazeData.fy = y;
+                    wallOnSomePlace = mazeData.mazeData.maze[x].NullBasedArray[y - 0];
+                }
+            }
+        }
+      }
+      /// <summary>
+      /// Breadth-like Dijkstra with unit edge costs over cells that are not zero. It fills prev for
+      /// drawShortestPath and returns int.MaxValue when the exit cannot be reached.
+      /// </summary>
+      public static int dijkstra(int sx, int sy, int fx, int fy) {
+      	gameLogic_implementation______.gameLogic_implementation______.DistanceGrid dist = new gameLogic_implementation______.gameLogic_implementation______.DistanceGrid();
+        gameLogic_implementation______.gameLogic_implementation______.VisitedGrid visited = new gameLogic_implementation______.gameLogic_implementation______.VisitedGrid();
+        int X = 0;
+        int Y = 0;
+        int min;
+        //initialization
+        for (int i = 0; i <= mazeData.mazeData.width; i++) {
+            for (int counter = 0; counter <= mazeData.mazeData.height; counter++) {
+                dist[i].NullBasedArray[counter - 0] = int.MaxValue;
+                gameLogic_implementation______.gameLogic_implementation______.prev[i].NullBasedArray[counter - 0].x = -1;
+                gameLogic_implementation______.gameLogic_implementation______.prev[i].NullBasedArray[counter - 0].y = -1;
+                visited[i].NullBasedArray[counter - 0] = false;
+            }
+        }
+        dist[sx].NullBasedArray[sy - 0] = 0;
+        //moving from entry to finish
+        do
+        {
+            // Linear scan for the closest unvisited cell, which costs O(cells) per step and
+            // O(cells²) in total. When no reachable cell is left, min stays at MaxValue and the
+            // loop ends.
+            min = int.MaxValue;
+            for (int i = 0; i <= mazeData.mazeData.width; i++) {
+                for (int counter = 0; counter <= mazeData.mazeData.height; counter++) {
+                    if (!visited[i].NullBasedArray[counter - 0] && dist[i].NullBasedArray[counter - 0] < min)
+                    {
+                        min = dist[i].NullBasedArray[counter - 0];
+                        X = i;
+                        Y = counter;
+                    }
+                }
+            }
+            //if move avaible
+            if ( Y > 0 && mazeData.mazeData.maze[X].NullBasedArray[Y - 1 - 0] != 0 && !visited[X].NullBasedArray[Y - 1 - 0] && dist[X].NullBasedArray[Y - 1 - 0] > dist[X].NullBasedArray[Y - 0] + 1)
+            {
+                dist[X].NullBasedArray[Y - 1 - 0] = dist[X].NullBasedArray[Y - 0] + 1;
+                gameLogic_implementation______.gameLogic_implementation______.prev[X].NullBasedArray[Y - 1 - 0].x = X;
+                gameLogic_implementation______.gameLogic_implementation______.prev[X].NullBasedArray[Y - 1 - 0].y = Y;
+            }
+            if (Y < mazeData.mazeData.height - 1 && mazeData.mazeData.maze[X].NullBasedArray[Y + 1 - 0] != 0 && !visited[X].NullBasedArray[Y + 1 - 0] && dist[X].NullBasedArray[Y + 1 - 0] > dist[X].NullBasedArray[Y - 0] + 1)
+            {
+                dist[X].NullBasedArray[Y + 1 - 0] = dist[X].NullBasedArray[Y - 0] + 1;
+                gameLogic_implementation______.gameLogic_implementation______.prev[X].NullBasedArray[Y + 1 - 0].x = X;
+                gameLogic_implementation______.gameLogic_implementation______.prev[X].NullBasedArray[Y + 1 - 0].y = Y;
+            }
+            if (X > 0 && mazeData.mazeData.maze[X - 1].NullBasedArray[Y - 0] != 0 && !visited[X - 1].NullBasedArray[Y - 0] && dist[X - 1].NullBasedArray[Y - 0] > dist[X].NullBasedArray[Y - 0] + 1)
+            {
+                dist[X - 1].NullBasedArray[Y - 0] = dist[X].NullBasedArray[Y - 0] + 1;
+                gameLogic_implementation______.gameLogic_implementation______.prev[X - 1].NullBasedArray[Y - 0].x = X;
+                gameLogic_implementation______.gameLogic_implementation______.prev[X - 1].NullBasedArray[Y - 0].y = Y;
+            }
+            if (X < mazeData.mazeData.width - 1 && mazeData.mazeData.maze[X + 1].NullBasedArray[Y - 0] != 0 && !visited[X + 1].NullBasedArray[Y - 0] && dist[X + 1].NullBasedArray[Y - 0] > dist[X].NullBasedArray[Y - 0] + 1)
+            {
+                dist[X + 1].NullBasedArray[Y - 0] = dist[X].NullBasedArray[Y - 0] + 1;
+                gameLogic_implementation______.gameLogic_implementation______.prev[X + 1].NullBasedArray[Y - 0].x = X;
+                gameLogic_implementation______.gameLogic_implementation______.prev[X + 1].NullBasedArray[Y - 0].y = Y;
+            }
+            // Stops as soon as the exit is picked, because its distance is final at that point.
+            // The exit is never marked visited.
+            if (X == fx && Y == fy)
+                break;
+            visited[X].NullBasedArray[Y - 0] = true;
+        }
+        while (!(min == int.MaxValue));
+        return dist[fx].NullBasedArray[fy - 0];
+      }
+      /// <summary>
+      /// Same setup as StartGame, but the maze and exit come from the loaded data, so no exit
+      /// search runs.
+      /// </summary>
+      public static void gameForMazeFromFile() {
+        gameLogic_implementation______.gameLogic_implementation______.playerPathCount = 0;
+        gameInterface.gameInterface.drawGameInterface();
+        mazeData.mazeData.drawMaze();
+        mazeData.mazeData.drawMazeStart(mazeData.mazeData.fx,mazeData.mazeData.fy);
+        mazeData.mazeData.drawMazeFinish(mazeData.mazeData.sx,mazeData.mazeData.sy);
+        mazeData.mazeData.drawMazeGrid();
+        gameLogic_implementation______.gameLogic_implementation______.PlayerX = mazeData.mazeData.sx;
+        gameLogic_implementation______.gameLogic_implementation______.PlayerY = mazeData.mazeData.sy;
+        shortestPath = dijkstra(mazeData.mazeData.sx, mazeData.mazeData.sy, mazeData.mazeData.fx, mazeData.mazeData.fy);
+        GraphABC.GraphABC.OnKeyDown = new GraphABC.v(gameLogic_implementation______.gameLogic_implementation______.movingOnKeyDown);
+        gameLogic_implementation______.gameLogic_implementation______.gameFinished = false;
+      }
+    }
+    public class GameFlowAttribute : System.Attribute {}
+}
+
+namespace gameLogic_implementation______
+{
+    [GameState]
+    public partial class gameLogic_implementation______
+    {
+        public static bool gameFinished;
+        public static PABCSystem.TPoint[] playerPath;
+        public static int playerPathCount;
+        /// <summary>
+        /// Predecessor of each cell on the shortest route, filled by dijkstra. A value of -1 marks
+        /// the start or an unreached cell.
+        /// </summary>
+        public static PreviousGrid prev = new PreviousGrid();
+        public static int PlayerX;
+        public static int PlayerY;
+        public static void ClearState()
+        {
+        }
+        /// <summary>
+        /// W/A/S/D key codes move the player only into cells that are not zero. The old cell is
+        /// painted yellow as a trail and the new one blue. Input is ignored once the game is
+        /// finished.
+        /// </summary>
+        public static void movingOnKeyDown(int key)
+        {
+            if (!gameFinished)
+            {
+                int checkerCell = mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY - 0];
+                if (key == 87) // Up
+                {
+                    if (mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY - 1 - 0] != 0)
+                    {
+                        GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
+                        // Each cell is 12 pixels square, shifted by the maze offset.
+                        GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
+                        checkerCell = mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY - 1 - 0];
+                        PlayerY--;
+                        GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
+                        GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
+                        playerPathCount++;
+                    }
+                }
+                else
+                    if (key == 65) // Left
+                    {
+                        if (mazeData.mazeData.maze[PlayerX - 1].NullBasedArray[PlayerY - 0] != 0)
+                        {
+                            GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
+                            GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
+                            checkerCell = mazeData.mazeData.maze[PlayerX - 1].NullBasedArray[PlayerY - 0];
+                            PlayerX--;
+                            GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
+                            GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
+                            playerPathCount++;
+                        }
+                    }
+                    else
+                        if (key == 83) // Down
+                        {
+                            if (mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY + 1 - 0] != 0)
+                            {
+                                GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
+                                GraphABC.GraphABC.FillRect(PlayerX  * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
+                                checkerCell = mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY + 1 - 0];
+                                PlayerY++;
+                                GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
+                                GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
+                                playerPathCount++;
+                            }   
+                        }
+                        else
+                            if (key == 68) // Right
+                            {
+                                if (mazeData.mazeData.maze[PlayerX + 1].NullBasedArray[PlayerY - 0] != 0)
+                                {
+                                    GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
+                                    GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);       
+                                    checkerCell = mazeData.mazeData.maze[PlayerX + 1].NullBasedArray[PlayerY - 0];
+                                    PlayerX++;
+                                    GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
+                                    GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
+                                    playerPathCount++;
+                                }
+                            }
+                // The counter is redrawn after every key, including ignored ones, so the display
+                // always shows playerPathCount.
+                PABCSystem.PABCSystem.Str(playerPathCount, ref gameInterface.gameInterface.strPlayerPath);
+              	gameInterface.gameInterface.drawButtonCounter(PABCSystem.PABCSystem.Concat("Ходов: ", gameInterface.gameInterface.strPlayerPath));
+                // Win state: results are stored for the interface before finalGame draws them.
+                // gameFinished is set last to block any further moves.
+                if (PlayerX == mazeData.mazeData.fx && PlayerY == mazeData.mazeData.fy)
+                {
+                    PABCSystem.PABCSystem.Str(gameLogic.gameLogic.shortestPath, ref gameInterface.gameInterface.strShortestPath);
+                    gameInterface.gameInterface.strPersentResult = countPersentResult();
+                  	gameInterface.gameInterface.finalGame();
+                    drawShortestPath(mazeData.mazeData.sx, mazeData.mazeData.sy, mazeData.mazeData.fx, mazeData.mazeData.fy, playerPath);
+                    gameFinished = true;
+                }
+            }
+        }
+      /// <summary>
+      /// Overhead of the player's route over the shortest one, as a percentage: 30 moves against a
+      /// shortest route of 20 gives (30-20)/20*100 = 50.
+      /// </summary>
+      public static string countPersentResult() {
+      	string locstrPersentResult;
+      	locstrPersentResult = "";
+        locstrPersentResult = PABCSystem.PABCSystem.IntToStr(PABCSystem.PABCSystem.Round((double)(playerPathCount - gameLogic.gameLogic.shortestPath) / gameLogic.gameLogic.shortestPath * 100));
+        return locstrPersentResult;
+      }
+      /// <summary>
+      /// Walks prev back from the exit and colours each step of the shortest route: blue where the
+      /// playerPath list contains the cell, green otherwise. The exit is red and the start green.
+      /// </summary>
+      public static void drawShortestPath(int sx, int sy, int fx, int fy, PABCSystem.TPoint[] playerPath)
+        {
+            int X = fx;
+            int Y = fy;
+            if (X > 0 && X < mazeData.mazeData.width && Y > 0 && Y < mazeData.mazeData.height)
+            {
+                //Draw the point
+                GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Red);
+                GraphABC.GraphABC.FillRect(X * 12 + mazeData.mazeData.offsetX, Y * 12 + mazeData.mazeData.offsetY, (X + 1) * 12 + mazeData.mazeData.offsetX, (Y + 1) * 12 + mazeData.mazeData.offsetY);
+            }
+            // The loop stops at the first cell whose prev is -1; for a reachable exit that cell is
+            // the start.
+            while (prev[X].NullBasedArray[Y - 0].x != -1 && prev[X].NullBasedArray[Y - 0].y != -1)
+            {
+                int checker_x = X;
+                int checker_y = Y;
+                X = prev[checker_x].NullBasedArray[checker_y - 0].x;
+                Y = prev[checker_x].NullBasedArray[checker_y - 0].y;
+                bool isCrossing = false;
+                // The crossing test looks at the cell being left (checker), while the colour is
+                // painted on its predecessor X,Y.
+                for (int i = 0; i <= PABCSystem.PABCSystem.High(playerPath); i++) {
+                    if (playerPath[i].x == checker_x && playerPath[i].y == checker_y){
+                      isCrossing = true;
+                      break;
+                    }
+                }
+                    // Only inner cells are painted, so border cells of the array are never drawn
+                    // over.
+                    if (X > 0 && X < mazeData.mazeData.width && Y > 0 && Y < mazeData.mazeData.height) {
+                      //Draw the point
+                      
+                        if (isCrossing)
+                            GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
+                        else
+                            GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Green);
+                        GraphABC.GraphABC.FillRect(X * 12 + mazeData.mazeData.offsetX, Y * 12 + mazeData.mazeData.offsetY, (X + 1) * 12 + mazeData.mazeData.offsetX, (Y + 1) * 12 + mazeData.mazeData.offsetY);
+                    }
+            }
+            if (sx > 0 && sx < mazeData.mazeData.width && sy > 0 && sy < mazeData.mazeData.height)
+            {
+                //Draw the point
+                GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Green);
+                GraphABC.GraphABC.FillRect(sx * 12 + mazeData.mazeData.offsetX, sy * 12 + mazeData.mazeData.offsetY, (sx + 1) * 12 + mazeData.mazeData.offsetX, (sy + 1) * 12 + mazeData.mazeData.offsetY);
+            }
+            // X,Y is now the start cell, so it is repainted blue over the green drawn just before.
+            if (X > 0 && X < mazeData.mazeData.width && Y > 0 && Y < mazeData.mazeData.height)
+            {
+                //Draw the point
+                
+                GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
+                GraphABC.GraphABC.FillRect(X * 12 + mazeData.mazeData.offsetX, Y * 12 + mazeData.mazeData.offsetY, (X + 1) * 12 + mazeData.mazeData.offsetX, (Y + 1) * 12 + mazeData.mazeData.offsetY);
+            }
+        }
+    
+    }
+    public class GameStateAttribute : System.Attribute {}
+}

@@ -1,0 +1,47 @@
+using System;
+using GraphABCHelper;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using GraphABC;
+using static PABCSystem.PABCSystem;
+
+namespace windowGameMode
+{
+[GameModeWindowAttribute]
+public class windowGameMode
+{
+	/// <summary>
+	/// These delegates are assigned outside this class. Calling one that is unassigned throws
+	/// NullReferenceException.
+	/// </summary>
+	public static GameModeInputPanelHandler drawInputPanel;
+	public static WindowGameHandler windowGame;
+	public static OpenFolderMazeHandler drawWindowOpenMazeFromFolder;
+
+	static windowGameMode()
+	{
+	}
+
+	public static void HookGameModeStart()
+	{
+	}
+
+	/// <summary>
+	/// Unlike the other screens, this one clears the window itself, so callers need not clear it.
+	/// </summary>
+	public static void drawwindowGameMode()
+	{
+		GraphABC.GraphABC.ClearWindow();
+		UI.UiKit.FillArea();
+		windowGameMode_implementation______.windowGameMode_implementation______.drawButtonReadyMaze();
+		windowGameMode_implementation______.windowGameMode_implementation______.drawButtonGenerateMaze();
+		windowGameMode_implementation______.windowGameMode_implementation______.drawButtonBack();
+		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(windowGameMode_implementation______.windowGameMode_implementation______.windowGameModeOnMouseDown);
+	}
+}
+
+public class GameModeWindowAttribute : Attribute
+{
+}
+
+}
