@@ -63,6 +63,31 @@ public class GraphABC_implementation______
 	[DllImport("Gdi32.dll")]
 	public static extern int DeleteObject(IntPtr obj);
 
+	/// <summary>
+	/// Opens the window with an 800 by 600 client area, which the screens' fixed layouts fill, joins
+	/// each screen to the screens it opens, and shows the menu.
+	/// </summary>
+	public static void Main()
+	{
+		StartModule();
+		MainControl.Invoke(new MethodInvoker(delegate { ChangeFormClientSize(800, 600); }));
+		windowHelper.windowHelper.drawMenu = Menu.Menu.drawMenu;
+		Window_Game.Window_Game.drawWindowGameMode = windowGameMode.windowGameMode.drawwindowGameMode;
+		Window_Game.Window_Game.drawWindowRedactorMaze = windowRedactorMaze.windowRedactorMaze.drawWindowRedactorMaze;
+		windowOpenMazeFromFolder.windowOpenMazeFromFolder.drawWindowRedactorMaze = windowRedactorMaze.windowRedactorMaze.drawWindowRedactorMaze;
+		redactorMaze.redactorMaze.drawWindowRedactorMaze = windowRedactorMaze.windowRedactorMaze.drawWindowRedactorMaze;
+		windowGameMode.windowGameMode.drawInputPanel = inputPanel.inputPanel.drawInputPanel;
+		windowRedactorMaze.windowRedactorMaze.drawInputPanel = inputPanel.inputPanel.drawInputPanel;
+		windowGameMode.windowGameMode.windowGame = Window_Game.Window_Game.WindowGame;
+		windowRedactorMaze.windowRedactorMaze.windowGame = Window_Game.Window_Game.WindowGame;
+		windowGameMode.windowGameMode.drawWindowOpenMazeFromFolder = windowOpenMazeFromFolder.windowOpenMazeFromFolder.drawWindowOpenMazeFromFolder;
+		windowListWithMazes.windowListWithMazes.drawWindowOpenMazeFromFolder = windowOpenMazeFromFolder.windowOpenMazeFromFolder.drawWindowOpenMazeFromFolder;
+		windowOpenMazeFromFolder.windowOpenMazeFromFolder.drawLastMaze = redactorMaze.redactorMaze.drawLastMaze;
+		windowOpenMazeFromFolder.windowOpenMazeFromFolder.drawWindowListWithMazes = windowListWithMazes.windowListWithMazes.drawWindowListWithMazes;
+		inputPanel.inputPanel.drawRedactor = redactorMaze.redactorMaze.drawRedactor;
+		Menu.Menu.drawMenu();
+	}
+
 	public static void HookGraphABCStart()
 	{
 	}

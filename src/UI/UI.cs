@@ -67,4 +67,33 @@ public class UiAttribute : Attribute
 {
 }
 
+/// <summary>
+/// A button's look and place: size holds its top-left corner x, y and its width w and height h.
+/// </summary>
+public struct Button
+{
+	public ButtonSize size;
+	public string text;
+	public System.Drawing.Color bruhColor;
+	public System.Drawing.Color fontColor;
+	public int fontsize;
+
+	/// <summary>
+	/// Makes this an empty button, with no size and no text.
+	/// </summary>
+	public void ge()
+	{
+		this = new Button();
+		text = "";
+	}
+}
+
+public struct ButtonSize
+{
+	public int x;
+	public int y;
+	public int w;
+	public int h;
+}
+
 }

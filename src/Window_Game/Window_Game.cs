@@ -45,4 +45,8 @@ public class GameWindowAttribute : Attribute
 {
 }
 
+public delegate void InputPanelHandler();
+public delegate void RedactorWindowHandler();
+public delegate void GameModeHandler();
+
 }

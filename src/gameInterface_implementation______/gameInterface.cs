@@ -1,3 +1,5 @@
+using UI;
+
 namespace gameInterface_implementation______
 {
     /// <summary>
@@ -59,8 +61,10 @@ namespace gameInterface_implementation______
                 if (mousebutton == 1 && flag && isWarning == true && x > (PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50)) && x < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50) + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50) / 2.0 * 7 && y > GraphABC.GraphABC.ScreenHeight() / 50.0 * 3 && y < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 / 3 * 2)
                 {
                     // The window is cleared and the move counter text reset before the mode menu
-                    // is drawn, so no maze or counter text stays on screen.
+                    // is drawn, so no maze or counter text stays on screen; the moving keys are
+                    // let go, so they no longer draw over the menu.
                     GraphABC.GraphABC.ClearWindow();
+                    GraphABC.GraphABC.OnKeyDown = null;
                   	gameInterface.gameInterface.strPlayerPath = "";
                   	GraphABC.GraphABC.NormalizeWindow();
                     windowGameMode.windowGameMode.drawwindowGameMode();

@@ -173,6 +173,12 @@ namespace gameLogic_implementation______
         public static PreviousGrid prev = new PreviousGrid();
         public static int PlayerX;
         public static int PlayerY;
+        /// <summary>
+        /// dijkstra's distance, visited mark and predecessor of each cell, shaped like the maze.
+        /// </summary>
+        public class DistanceGrid : mazeData.Grid<int> {}
+        public class VisitedGrid : mazeData.Grid<bool> {}
+        public class PreviousGrid : mazeData.Grid<PABCSystem.TPoint> {}
         public static void ClearState()
         {
         }

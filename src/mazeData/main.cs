@@ -115,6 +115,31 @@ namespace mazeData
 	    GraphABC.GraphABC.FloodFill(0, 0, GraphABC.GraphABC.RGB(138, 149, 151));
 	}
 	};
+	/// <summary>
+	/// The maze's cells, maze[x].NullBasedArray[y]: 0 a wall, any other value open.
+	/// </summary>
+	public class MazeGrid : Grid<int>
+	{
+	};
+	/// <summary>
+	/// A 301 by 301 array read as grid[x].NullBasedArray[y], with x and y from 0 to 300.
+	/// </summary>
+	public class Grid<T>
+	{
+	public class Column
+	{
+	    public T[] NullBasedArray = new T[301];
+	};
+	Column[] columns = new Column[301];
+	public Grid()
+	{
+	    for (int x = 0; x <= 300; x++) columns[x] = new Column();
+	}
+	public Column this[int x]
+	{
+	    get { return columns[x]; }
+	}
+	};
 }
 namespace mazeGenerator_implementation______
 {
@@ -614,6 +639,8 @@ namespace inputPanel
 	    GraphABC.GraphABC.OnKeyDown = inputPanel_implementation______.inputPanel_implementation______.exitInputBox;
 	}
 	};
+	public delegate void InputPanelWindow();
+	public delegate void RedactorDrawDelegate();
 }
 namespace gameInterface
 {
@@ -654,4 +681,5 @@ namespace gameInterface
 	    gameInterface_implementation______.gameInterface_implementation______.drawButtonPersentResult(strPersentResult + " %");
 	}
 	};
+	public delegate void GameInterfaceWindow();
 }

@@ -108,4 +108,7 @@ namespace redactorMaze
     }
 
   }
+
+  public delegate void EditorRedrawHandler();
+  public delegate void MazeSaveHandler();
 }

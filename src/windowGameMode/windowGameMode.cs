@@ -44,4 +44,8 @@ public class GameModeWindowAttribute : Attribute
 {
 }
 
+public delegate void GameModeInputPanelHandler();
+public delegate void WindowGameHandler();
+public delegate void OpenFolderMazeHandler();
+
 }

@@ -41,4 +41,6 @@ public class HelpWindowAttribute : Attribute
 {
 }
 
+public delegate void MenuRedrawHandler();
+
 }

@@ -52,4 +52,14 @@ namespace windowListWithMazes
             }
         }
     }
+
+    public delegate void OpenMazeDrawHandler();
+
+    /// <summary>
+    /// The maze names read from the index, listMazes.NullBasedArray[0] onwards.
+    /// </summary>
+    public class MazeNameArray
+    {
+        public string[] NullBasedArray = new string[1000];
+    }
 }

@@ -57,4 +57,8 @@ namespace windowOpenMazeFromFolder
             }
         }
     }
+
+    public delegate void RedactorMazeDrawHandler();
+    public delegate void LastMazeDrawHandler();
+    public delegate void MazeListDrawHandler(int page);
 }

@@ -31,4 +31,8 @@ namespace windowRedactorMaze
             OnMouseDown = windowRedactorMaze_implementation______.windowRedactorMaze_implementation______.windowRedactorMazeOnMouseDown;
         }
     }
+
+    public delegate void InputPanelDrawHandler();
+    public delegate void RedactorDrawHandler();
+    public delegate void GameWindowHandler();
 }
