@@ -85,6 +85,7 @@ public class GraphABC_implementation______
 		windowOpenMazeFromFolder.windowOpenMazeFromFolder.drawLastMaze = redactorMaze.redactorMaze.drawLastMaze;
 		windowOpenMazeFromFolder.windowOpenMazeFromFolder.drawWindowListWithMazes = windowListWithMazes.windowListWithMazes.drawWindowListWithMazes;
 		inputPanel.inputPanel.drawRedactor = redactorMaze.redactorMaze.drawRedactor;
+		redactorMaze.redactorMaze.drawWindowSaveMaze = windowSaveMaze.windowSaveMaze.drawWindowSaveMaze;
 		Menu.Menu.drawMenu();
 	}
 

@@ -340,12 +340,13 @@ namespace redactorMaze_implementation______
 
     /// <summary>
     /// dijkstra returns int.MaxValue when the finish cannot be reached, and 0 when start and finish
-    /// are the same cell; both count as no path.
+    /// are the same cell; both count as no path, and so does a maze whose start or finish is no
+    /// longer marked 2 or 3 (sx, sy, fx and fy keep the last ones set).
     /// </summary>
     public static bool isWay()
     {
       var paths = dijkstra(sx, sy, fx, fy);
-      if ((paths != int.MaxValue) && (paths != 0))
+      if ((paths != int.MaxValue) && (paths != 0) && (maze[sx].NullBasedArray[sy] == 2) && (maze[fx].NullBasedArray[fy] == 3))
         return true;
       else
         return false;
