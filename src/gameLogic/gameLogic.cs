@@ -248,6 +248,9 @@ namespace gameLogic_implementation______
                                     playerPathCount++;
                                 }
                             }
+                // playerPath keeps this round's cells, the one moved onto last at playerPathCount-1.
+                System.Array.Resize(ref playerPath, playerPathCount);
+                if (playerPathCount > 0) playerPath[playerPathCount - 1] = new PABCSystem.TPoint { x = PlayerX, y = PlayerY };
                 // The counter is redrawn after every key, including ignored ones, so the display
                 // always shows playerPathCount.
                 PABCSystem.PABCSystem.Str(playerPathCount, ref gameInterface.gameInterface.strPlayerPath);
@@ -297,10 +300,10 @@ namespace gameLogic_implementation______
                 X = prev[checker_x].NullBasedArray[checker_y - 0].x;
                 Y = prev[checker_x].NullBasedArray[checker_y - 0].y;
                 bool isCrossing = false;
-                // The crossing test looks at the cell being left (checker), while the colour is
-                // painted on its predecessor X,Y.
+                // The crossing test looks at the cell that is painted, X,Y, the predecessor of the
+                // cell being left (checker).
                 for (int i = 0; i <= PABCSystem.PABCSystem.High(playerPath); i++) {
-                    if (playerPath[i].x == checker_x && playerPath[i].y == checker_y){
+                    if (playerPath[i].x == X && playerPath[i].y == Y){
                       isCrossing = true;
                       break;
                     }
