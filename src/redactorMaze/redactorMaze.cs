@@ -88,10 +88,10 @@ namespace redactorMaze
           }
         }
       }
-      // Both flags are set even when the scan found no 2 or 3, in which case sx, sy, fx and fy
-      // keep earlier values.
-      isSetFinish = true;
-      isSetStart = true;
+      // A flag is set only when the scan found its cell; with no 2 or 3, sx, sy, fx and fy keep
+      // earlier values, and the start or finish tool may mark that cell again.
+      isSetFinish = maze[fx].NullBasedArray[fy] == 3;
+      isSetStart = maze[sx].NullBasedArray[sy] == 2;
       
       ClearWindow();
       MaximizeWindow();

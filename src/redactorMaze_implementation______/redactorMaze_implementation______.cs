@@ -223,17 +223,14 @@ namespace redactorMaze_implementation______
       {
         maze[ceilX].NullBasedArray[ceilY] = 0;
         fillCell(ceilX, ceilY, Color.Black);
+        // A wall over the start or finish removes it and stays a wall.
         if ((isSetStart) && (sx == ceilX) && (sy == ceilY))
         {
           isSetStart = false;
-          maze[sx].NullBasedArray[sy] = 1;
-          fillCell(sx, sy, Color.White);
         }
         if ((isSetFinish) && (fx == ceilX) && (fy == ceilY))
         {
           isSetFinish = false;
-          maze[fx].NullBasedArray[fy] = 1;
-          fillCell(fx, fy, Color.White);
         }
       }
       // The start and finish modes are joined by else, so a click applies only one of them.
