@@ -34,7 +34,7 @@ namespace MazeTests
     /// program's state, its files and the back buffer.
     /// </summary>
     [Collection("Game")]
-    public abstract class GameTest
+    public abstract class GameTest : IDisposable
     {
         protected static readonly int ButtonGreen = Color.FromArgb(0, 102, 51).ToArgb();
         protected readonly string Folder;
@@ -57,6 +57,12 @@ namespace MazeTests
             }
             G.ClearWindow();
             Menu.Menu.drawMenu();
+        }
+
+        public void Dispose()
+        {
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            Directory.Delete(Folder, true);
         }
 
         protected string MazeFile(string name)
