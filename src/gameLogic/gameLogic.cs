@@ -38,8 +38,9 @@ namespace gameLogic
             gameLogic_implementation______.gameLogic_implementation______.gameFinished = false;
         }
       /// <summary>
-      /// Picks the exit for a generated maze: an inner cell where at least three of its four
-      /// neighbours sum to zero. Among such cells, one with a value at least as large as the best
+      /// Picks the exit for a generated maze: an inner cell other than the start where at least
+      /// three of its four neighbours sum to zero (in the editor, whose cells all hold 1, the start
+      /// was often picked). Among such cells, one with a value at least as large as the best
       /// so far wins, and on ties the last one scanned is kept.
       /// </summary>
       public static void setupFinishForRandomGeneratedMap() {
@@ -52,7 +53,7 @@ namespace gameLogic
             {
                 // x and y run from 1 to size-1 and read one cell on each side, so the maze array
                 // must have indexes 0..width and 0..height.
-                if (mazeData.mazeData.maze[x].NullBasedArray[y - 0] >= wallOnSomePlace && 
+                if ((x != mazeData.mazeData.sx || y != mazeData.mazeData.sy) && mazeData.mazeData.maze[x].NullBasedArray[y - 0] >= wallOnSomePlace && 
                    (mazeData.mazeData.maze[x - 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x + 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y + 1 - 0] == 0 ||
                     mazeData.mazeData.maze[x - 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x + 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y - 1 - 0] == 0 ||
                     mazeData.mazeData.maze[x - 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y - 1 - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y + 1 - 0] == 0 ||

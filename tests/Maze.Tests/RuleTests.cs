@@ -16,15 +16,16 @@ namespace MazeTests
         [Fact]
         public void GeneratedMazeIsClosedAndItsFinishIsReachable()
         {
-            Window_Game.Window_Game.isRedactor = false;
-            Panel.inputWidth = 8;
-            Panel.inputHeight = 6;
-            for (int round = 0; round < 10; round++)
+            Panel.inputWidth = 5;
+            Panel.inputHeight = 5;
+            for (int round = 0; round < 60; round++)
             {
+                // Every other maze is the editor's, whose open cells all hold 1.
+                Window_Game.Window_Game.isRedactor = round % 2 == 1;
                 mazeGenerator.mazeGenerator.generateMaze();
                 gameLogic.gameLogic.setupFinishForRandomGeneratedMap();
-                for (int x = 0; x <= 16; x++) Assert.True(Data.maze[x].NullBasedArray[0] == 0 && Data.maze[x].NullBasedArray[12] == 0);
-                for (int y = 0; y <= 12; y++) Assert.True(Data.maze[0].NullBasedArray[y] == 0 && Data.maze[16].NullBasedArray[y] == 0);
+                for (int x = 0; x <= 10; x++) Assert.True(Data.maze[x].NullBasedArray[0] == 0 && Data.maze[x].NullBasedArray[10] == 0);
+                for (int y = 0; y <= 10; y++) Assert.True(Data.maze[0].NullBasedArray[y] == 0 && Data.maze[10].NullBasedArray[y] == 0);
                 Assert.NotEqual(0, Data.maze[Data.sx].NullBasedArray[Data.sy]);
                 Assert.NotEqual(0, Data.maze[Data.fx].NullBasedArray[Data.fy]);
                 Assert.InRange(gameLogic.gameLogic.dijkstra(Data.sx, Data.sy, Data.fx, Data.fy), 1, int.MaxValue - 1);
