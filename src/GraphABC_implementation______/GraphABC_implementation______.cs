@@ -112,6 +112,7 @@ public class GraphABC_implementation______
 		System.Threading.Monitor.Enter(MainControl);
 		System.Drawing.Drawing2D.SmoothingMode mode = MainGraphics.SmoothingMode;
 		System.Drawing.Drawing2D.Matrix matrix = MainGraphics.Transform;
+		MainGraphics.Dispose();
 		MainGraphics = Graphics.FromHwnd(MainControl.Handle);
 		MainGraphics.Transform = matrix;
 		MainGraphics.SmoothingMode = mode;

@@ -58,7 +58,7 @@ namespace gameInterface_implementation______
                 // Yes button: x from one unit to one and a half times seven units past it, y from
                 // three units over two thirds of three units. At 1920x1080 that is x 38..171, y
                 // 63..105.
-                if (mousebutton == 1 && flag && isWarning == true && x > (PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50)) && x < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50) + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50) / 2.0 * 7 && y > GraphABC.GraphABC.ScreenHeight() / 50.0 * 3 && y < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 / 3 * 2)
+                if (mousebutton == 1 && flag && isWarning == true && x > (PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50)) && x < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50) + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50) / 2.0 * 7 && y > PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 && y < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 / 3 * 2)
                 {
                     // The window is cleared and the move counter text reset before the mode menu
                     // is drawn, so no maze or counter text stays on screen; the moving keys are

@@ -100,8 +100,9 @@ namespace mazeData
 	    GraphABC.GraphABC.SetPenColor(System.Drawing.Color.Black);
 	}
 	/// <summary>
-	/// Start and finish use red and blue respectively; the parameter names shadow the static
-	/// fields.
+	/// drawMazeStart paints red, the finish's colour, and drawMazeFinish blue, the start's (as the
+	/// help and the editor's tools show them), so callers pass fx, fy to the first and sx, sy to
+	/// the second; the parameter names shadow the static fields.
 	/// </summary>
 	public static void drawMazeStart(int fx,int fy)
 	{

@@ -47,8 +47,8 @@ namespace redactorMaze
         isSetStart = true;
         setupFinishForRandomGeneratedMap();
         drawMaze();
-        // The start is drawn at (fx, fy) and the finish at (sx, sy), while the cell codes below
-        // set 2 at (sx, sy) and 3 at (fx, fy).
+        // Red, the finish, is drawn at (fx, fy) and blue, the start, at (sx, sy), where the cell
+        // codes below set 3 and 2.
         drawMazeStart(fx, fy);
         drawMazeFinish(sx, sy);
         // Codes 2 and 3 are written after drawMaze, so the redraw shows the generator's cells and

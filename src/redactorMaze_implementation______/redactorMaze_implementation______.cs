@@ -173,7 +173,7 @@ namespace redactorMaze_implementation______
           drawButtonWarning();
         }
           else
-          if ((mousebutton == 1) && (kv) && isWarning && (x > Trunc(ScreenWidth() / 50.0)) && (x < Trunc(ScreenWidth() / 50.0) + Trunc(ScreenWidth() / 50.0) / 2.0 * 7) && (y > ScreenHeight() / 50.0 * 3) && (y < Trunc(ScreenHeight() / 50.0) * 3 + Trunc(ScreenHeight() / 50.0) * 3 / 3.0 * 2))
+          if ((mousebutton == 1) && (kv) && isWarning && (x > Trunc(ScreenWidth() / 50.0)) && (x < Trunc(ScreenWidth() / 50.0) + Trunc(ScreenWidth() / 50.0) / 2.0 * 7) && (y > Trunc(ScreenHeight() / 50.0) * 3) && (y < Trunc(ScreenHeight() / 50.0) * 3 + Trunc(ScreenHeight() / 50.0) * 3 / 3.0 * 2))
           {
             ClearWindow();
             NormalizeWindow();

@@ -47,6 +47,7 @@ namespace windowOpenMazeFromFolder_implementation______
             //если пользоватлеь нажал кнопку для ввода имении файла
             if (mousebutton == 1 && x > 175 && x < 625 && y > 100 && y < 200)
             {
+                workWithMazeInFolder.workWithMazeInFolder.isWritingFileName = true;
                 workWithMazeInFolder.workWithMazeInFolder.drawButtonInputFileName(workWithMazeInFolder.workWithMazeInFolder.fileName);
             }
             //если пользователь нажал кнопку старт
@@ -63,8 +64,8 @@ namespace windowOpenMazeFromFolder_implementation______
                     // before this check.
                     if (mazeData.mazeData.width > (PABCSystem.PABCSystem.Trunc(ScreenWidth() / 24.0) - 2) * 2 || mazeData.mazeData.height > (PABCSystem.PABCSystem.Trunc(ScreenHeight() / 24.0) - PABCSystem.PABCSystem.Trunc(mazeData.mazeData.offsetY / 13.0)) * 2)
                     {
-                        // Clearing the name lets the user type a new one straight over the
-                        // message; typing stays on.
+                        // Clearing the name lets the user type a new one over the message
+                        // once a click on it switches typing back on.
                         workWithMazeInFolder.workWithMazeInFolder.fileName = "";
                         drawButtonIsGoodMaze("Лабиринт слишком большой");
                     }

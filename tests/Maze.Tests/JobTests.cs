@@ -60,7 +60,11 @@ namespace MazeTests
             WriteMaze("short", "####", "#SF#", "####");
 
             OpenMazeWindow();
-            Type("corridor");
+            Type("corr");
+            Key(13);
+            Type("x");
+            Click(400, 150);
+            Type("idor");
             Click(400, 290);
             Assert.Equal(6, Data.width);
             Assert.Equal(1, Data.sx);
