@@ -89,7 +89,8 @@ namespace redactorMaze
         }
       }
       // A flag is set only when the scan found its cell; with no 2 or 3, sx, sy, fx and fy keep
-      // earlier values, and the start or finish tool may mark that cell again.
+      // earlier values, no marker is drawn there, and the start or finish tool may mark that
+      // cell again.
       isSetFinish = maze[fx].NullBasedArray[fy] == 3;
       isSetStart = maze[sx].NullBasedArray[sy] == 2;
       
@@ -97,8 +98,8 @@ namespace redactorMaze
       MaximizeWindow();
       FillArea();
       drawMaze();
-      drawMazeStart(fx, fy);
-      drawMazeFinish(sx, sy);
+      if (isSetFinish) drawMazeStart(fx, fy);
+      if (isSetStart) drawMazeFinish(sx, sy);
       drawMazeGrid();
       drawButtonExit();
       //отрисовка функционалных кнопок

@@ -174,6 +174,7 @@ namespace MazeTests
             ClickEditorSave();
             Assert.False(Editor.isWayinMaze);
             Click(400, 525);
+            Assert.Equal(System.Drawing.Color.White.ToArgb(), Cell(9, 9));
 
             Tool(4);
             ClickCell(9, 9);
