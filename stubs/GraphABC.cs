@@ -1,6 +1,6 @@
 // Stand-in for PascalABC.NET's GraphABC unit and its GraphABCHelper, which no package registry
 // serves, written from what this game calls. The form, its thread and the back buffer are made by
-// the project's own GraphABC_implementation______; this file draws into that buffer with the
+// the project's own GraphABC_implementation; this file draws into that buffer with the
 // current pen, brush and font, shows it in the window and hands mouse and keys to the handler
 // fields.
 using System;
@@ -10,7 +10,7 @@ using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using Impl = GraphABC_implementation______.GraphABC_implementation______;
+using Impl = GraphABC_implementation.GraphABC_implementation;
 
 namespace GraphABCHelper
 {

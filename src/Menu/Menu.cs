@@ -26,12 +26,12 @@ public class Menu
 	/// </summary>
 	public static void drawMenu()
 	{
-		Menu_implementation______.Menu_implementation______.drawTitle();
+		Menu_implementation.Menu_implementation.drawTitle();
 		UI.UiKit.FillArea();
-		Menu_implementation______.Menu_implementation______.drawButtonGame();
-		Menu_implementation______.Menu_implementation______.drawButtonHelp();
-		Menu_implementation______.Menu_implementation______.drawButtonExit();
-		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(Menu_implementation______.Menu_implementation______.MenuOnMouseDown);
+		Menu_implementation.Menu_implementation.drawButtonGame();
+		Menu_implementation.Menu_implementation.drawButtonHelp();
+		Menu_implementation.Menu_implementation.drawButtonExit();
+		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(Menu_implementation.Menu_implementation.MenuOnMouseDown);
 	}
 }
 

@@ -34,10 +34,10 @@ public class Window_Game
 	public static void WindowGame()
 	{
 		UI.UiKit.FillArea();
-		Window_Game_implementation______.Window_Game_implementation______.drawButtonGameMaze();
-		Window_Game_implementation______.Window_Game_implementation______.drawButtonRedactorMaze();
-		Window_Game_implementation______.Window_Game_implementation______.drawButtonBack();
-		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(Window_Game_implementation______.Window_Game_implementation______.windowGameOnMouseDown);
+		Window_Game_implementation.Window_Game_implementation.drawButtonGameMaze();
+		Window_Game_implementation.Window_Game_implementation.drawButtonRedactorMaze();
+		Window_Game_implementation.Window_Game_implementation.drawButtonBack();
+		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(Window_Game_implementation.Window_Game_implementation.windowGameOnMouseDown);
 	}
 }
 

@@ -21,7 +21,7 @@ namespace gameLogic
         /// </summary>
         public static void StartGame()
         {
-            gameLogic_implementation______.gameLogic_implementation______.playerPathCount = 0;
+            gameLogic_implementation.gameLogic_implementation.playerPathCount = 0;
             gameInterface.gameInterface.drawGameInterface();
             mazeGenerator.mazeGenerator.generateMaze();
             setupFinishForRandomGeneratedMap();
@@ -31,11 +31,11 @@ namespace gameLogic
             // names; the player starts at sx,sy and wins on reaching fx,fy.
             mazeData.mazeData.drawMazeStart(mazeData.mazeData.fx,mazeData.mazeData.fy);
             mazeData.mazeData.drawMazeFinish(mazeData.mazeData.sx,mazeData.mazeData.sy);
-            gameLogic_implementation______.gameLogic_implementation______.PlayerX = mazeData.mazeData.sx;
-            gameLogic_implementation______.gameLogic_implementation______.PlayerY = mazeData.mazeData.sy;
+            gameLogic_implementation.gameLogic_implementation.PlayerX = mazeData.mazeData.sx;
+            gameLogic_implementation.gameLogic_implementation.PlayerY = mazeData.mazeData.sy;
             shortestPath = dijkstra(mazeData.mazeData.sx, mazeData.mazeData.sy, mazeData.mazeData.fx, mazeData.mazeData.fy);
-            GraphABC.GraphABC.OnKeyDown = new GraphABC.v(gameLogic_implementation______.gameLogic_implementation______.movingOnKeyDown);
-            gameLogic_implementation______.gameLogic_implementation______.gameFinished = false;
+            GraphABC.GraphABC.OnKeyDown = new GraphABC.v(gameLogic_implementation.gameLogic_implementation.movingOnKeyDown);
+            gameLogic_implementation.gameLogic_implementation.gameFinished = false;
         }
       /// <summary>
       /// Picks the exit for a generated maze: an inner cell other than the start where at least
@@ -72,8 +72,8 @@ namespace gameLogic
       /// drawShortestPath and returns int.MaxValue when the exit cannot be reached.
       /// </summary>
       public static int dijkstra(int sx, int sy, int fx, int fy) {
-      	gameLogic_implementation______.gameLogic_implementation______.DistanceGrid dist = new gameLogic_implementation______.gameLogic_implementation______.DistanceGrid();
-        gameLogic_implementation______.gameLogic_implementation______.VisitedGrid visited = new gameLogic_implementation______.gameLogic_implementation______.VisitedGrid();
+      	gameLogic_implementation.gameLogic_implementation.DistanceGrid dist = new gameLogic_implementation.gameLogic_implementation.DistanceGrid();
+        gameLogic_implementation.gameLogic_implementation.VisitedGrid visited = new gameLogic_implementation.gameLogic_implementation.VisitedGrid();
         int X = 0;
         int Y = 0;
         int min;
@@ -81,8 +81,8 @@ namespace gameLogic
         for (int i = 0; i <= mazeData.mazeData.width; i++) {
             for (int counter = 0; counter <= mazeData.mazeData.height; counter++) {
                 dist[i].NullBasedArray[counter - 0] = int.MaxValue;
-                gameLogic_implementation______.gameLogic_implementation______.prev[i].NullBasedArray[counter - 0].x = -1;
-                gameLogic_implementation______.gameLogic_implementation______.prev[i].NullBasedArray[counter - 0].y = -1;
+                gameLogic_implementation.gameLogic_implementation.prev[i].NullBasedArray[counter - 0].x = -1;
+                gameLogic_implementation.gameLogic_implementation.prev[i].NullBasedArray[counter - 0].y = -1;
                 visited[i].NullBasedArray[counter - 0] = false;
             }
         }
@@ -108,26 +108,26 @@ namespace gameLogic
             if ( Y > 0 && mazeData.mazeData.maze[X].NullBasedArray[Y - 1 - 0] != 0 && !visited[X].NullBasedArray[Y - 1 - 0] && dist[X].NullBasedArray[Y - 1 - 0] > dist[X].NullBasedArray[Y - 0] + 1)
             {
                 dist[X].NullBasedArray[Y - 1 - 0] = dist[X].NullBasedArray[Y - 0] + 1;
-                gameLogic_implementation______.gameLogic_implementation______.prev[X].NullBasedArray[Y - 1 - 0].x = X;
-                gameLogic_implementation______.gameLogic_implementation______.prev[X].NullBasedArray[Y - 1 - 0].y = Y;
+                gameLogic_implementation.gameLogic_implementation.prev[X].NullBasedArray[Y - 1 - 0].x = X;
+                gameLogic_implementation.gameLogic_implementation.prev[X].NullBasedArray[Y - 1 - 0].y = Y;
             }
             if (Y < mazeData.mazeData.height - 1 && mazeData.mazeData.maze[X].NullBasedArray[Y + 1 - 0] != 0 && !visited[X].NullBasedArray[Y + 1 - 0] && dist[X].NullBasedArray[Y + 1 - 0] > dist[X].NullBasedArray[Y - 0] + 1)
             {
                 dist[X].NullBasedArray[Y + 1 - 0] = dist[X].NullBasedArray[Y - 0] + 1;
-                gameLogic_implementation______.gameLogic_implementation______.prev[X].NullBasedArray[Y + 1 - 0].x = X;
-                gameLogic_implementation______.gameLogic_implementation______.prev[X].NullBasedArray[Y + 1 - 0].y = Y;
+                gameLogic_implementation.gameLogic_implementation.prev[X].NullBasedArray[Y + 1 - 0].x = X;
+                gameLogic_implementation.gameLogic_implementation.prev[X].NullBasedArray[Y + 1 - 0].y = Y;
             }
             if (X > 0 && mazeData.mazeData.maze[X - 1].NullBasedArray[Y - 0] != 0 && !visited[X - 1].NullBasedArray[Y - 0] && dist[X - 1].NullBasedArray[Y - 0] > dist[X].NullBasedArray[Y - 0] + 1)
             {
                 dist[X - 1].NullBasedArray[Y - 0] = dist[X].NullBasedArray[Y - 0] + 1;
-                gameLogic_implementation______.gameLogic_implementation______.prev[X - 1].NullBasedArray[Y - 0].x = X;
-                gameLogic_implementation______.gameLogic_implementation______.prev[X - 1].NullBasedArray[Y - 0].y = Y;
+                gameLogic_implementation.gameLogic_implementation.prev[X - 1].NullBasedArray[Y - 0].x = X;
+                gameLogic_implementation.gameLogic_implementation.prev[X - 1].NullBasedArray[Y - 0].y = Y;
             }
             if (X < mazeData.mazeData.width - 1 && mazeData.mazeData.maze[X + 1].NullBasedArray[Y - 0] != 0 && !visited[X + 1].NullBasedArray[Y - 0] && dist[X + 1].NullBasedArray[Y - 0] > dist[X].NullBasedArray[Y - 0] + 1)
             {
                 dist[X + 1].NullBasedArray[Y - 0] = dist[X].NullBasedArray[Y - 0] + 1;
-                gameLogic_implementation______.gameLogic_implementation______.prev[X + 1].NullBasedArray[Y - 0].x = X;
-                gameLogic_implementation______.gameLogic_implementation______.prev[X + 1].NullBasedArray[Y - 0].y = Y;
+                gameLogic_implementation.gameLogic_implementation.prev[X + 1].NullBasedArray[Y - 0].x = X;
+                gameLogic_implementation.gameLogic_implementation.prev[X + 1].NullBasedArray[Y - 0].y = Y;
             }
             // Stops as soon as the exit is picked, because its distance is final at that point.
             // The exit is never marked visited.
@@ -143,26 +143,26 @@ namespace gameLogic
       /// search runs.
       /// </summary>
       public static void gameForMazeFromFile() {
-        gameLogic_implementation______.gameLogic_implementation______.playerPathCount = 0;
+        gameLogic_implementation.gameLogic_implementation.playerPathCount = 0;
         gameInterface.gameInterface.drawGameInterface();
         mazeData.mazeData.drawMaze();
         mazeData.mazeData.drawMazeStart(mazeData.mazeData.fx,mazeData.mazeData.fy);
         mazeData.mazeData.drawMazeFinish(mazeData.mazeData.sx,mazeData.mazeData.sy);
         mazeData.mazeData.drawMazeGrid();
-        gameLogic_implementation______.gameLogic_implementation______.PlayerX = mazeData.mazeData.sx;
-        gameLogic_implementation______.gameLogic_implementation______.PlayerY = mazeData.mazeData.sy;
+        gameLogic_implementation.gameLogic_implementation.PlayerX = mazeData.mazeData.sx;
+        gameLogic_implementation.gameLogic_implementation.PlayerY = mazeData.mazeData.sy;
         shortestPath = dijkstra(mazeData.mazeData.sx, mazeData.mazeData.sy, mazeData.mazeData.fx, mazeData.mazeData.fy);
-        GraphABC.GraphABC.OnKeyDown = new GraphABC.v(gameLogic_implementation______.gameLogic_implementation______.movingOnKeyDown);
-        gameLogic_implementation______.gameLogic_implementation______.gameFinished = false;
+        GraphABC.GraphABC.OnKeyDown = new GraphABC.v(gameLogic_implementation.gameLogic_implementation.movingOnKeyDown);
+        gameLogic_implementation.gameLogic_implementation.gameFinished = false;
       }
     }
     public class GameFlowAttribute : System.Attribute {}
 }
 
-namespace gameLogic_implementation______
+namespace gameLogic_implementation
 {
     [GameState]
-    public partial class gameLogic_implementation______
+    public partial class gameLogic_implementation
     {
         public static bool gameFinished;
         public static PABCSystem.TPoint[] playerPath;

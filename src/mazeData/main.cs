@@ -142,9 +142,9 @@ namespace mazeData
 	}
 	};
 }
-namespace mazeGenerator_implementation______
+namespace mazeGenerator_implementation
 {
-	public class mazeGenerator_implementation______
+	public class mazeGenerator_implementation
 	{
 	/// <summary>
 	/// Opens about width*height/35 walls; for a 20 by 20 grid that is 400/35 = 11 attempts, each of
@@ -338,7 +338,7 @@ namespace mazeGenerator
 	    while(!(mazeData.mazeData.maze[x].NullBasedArray[y-0]==1));
 	    // Extra openings are made after carving, so the step numbers along carved paths stay as
 	    // the generator wrote them.
-	    mazeGenerator_implementation______.mazeGenerator_implementation______.removeRandomWalls();
+	    mazeGenerator_implementation.mazeGenerator_implementation.removeRandomWalls();
 	    if (Window_Game.Window_Game.isRedactor)
 	    {
 	        {
@@ -368,9 +368,9 @@ namespace mazeGenerator
 	}
 	};
 }
-namespace inputPanel_implementation______
+namespace inputPanel_implementation
 {
-	public class inputPanel_implementation______
+	public class inputPanel_implementation
 	{
 	public static bool isWritingWidth = false;
 	public static bool isWritingHeight = false;
@@ -620,24 +620,24 @@ namespace inputPanel
 	{
 	    // Maximum input size so that a doubled grid of 12-pixel cells fits: 2*12 = 24 pixels per
 	    // input unit. On a 1920-pixel-wide screen maxWidth is 80-2 = 78.
-	    inputPanel_implementation______.inputPanel_implementation______.maxWidth = PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth()/24d)-2;
+	    inputPanel_implementation.inputPanel_implementation.maxWidth = PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth()/24d)-2;
 	    // The height limit also subtracts space for the top offset, which is ScreenHeight/9.
-	    inputPanel_implementation______.inputPanel_implementation______.maxHeight = PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight()/24d)-PABCSystem.PABCSystem.Trunc(mazeData.mazeData.offsetY/13d);
-	    PABCSystem.PABCSystem.Str(inputPanel_implementation______.inputPanel_implementation______.maxWidth, ref inputPanel_implementation______.inputPanel_implementation______.maxStrWidth);
-	    PABCSystem.PABCSystem.Str(inputPanel_implementation______.inputPanel_implementation______.maxHeight, ref inputPanel_implementation______.inputPanel_implementation______.maxStrHeight);
+	    inputPanel_implementation.inputPanel_implementation.maxHeight = PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight()/24d)-PABCSystem.PABCSystem.Trunc(mazeData.mazeData.offsetY/13d);
+	    PABCSystem.PABCSystem.Str(inputPanel_implementation.inputPanel_implementation.maxWidth, ref inputPanel_implementation.inputPanel_implementation.maxStrWidth);
+	    PABCSystem.PABCSystem.Str(inputPanel_implementation.inputPanel_implementation.maxHeight, ref inputPanel_implementation.inputPanel_implementation.maxStrHeight);
 	    GraphABC.GraphABC.ClearWindow();
 	    UI.UiKit.FillArea();
-	    inputPanel_implementation______.inputPanel_implementation______.drawButtonWidth();
-	    inputPanel_implementation______.inputPanel_implementation______.drawButtonHeight();
-	    inputPanel_implementation______.inputPanel_implementation______.drawButtonInputWidth("Максимум - " + inputPanel_implementation______.inputPanel_implementation______.maxStrWidth);
-	    inputPanel_implementation______.inputPanel_implementation______.drawButtonInputHeight("Максимум - " + inputPanel_implementation______.inputPanel_implementation______.maxStrHeight);
-	    inputPanel_implementation______.inputPanel_implementation______.drawButtonStartGame();
-	    inputPanel_implementation______.inputPanel_implementation______.drawButtonBack();
+	    inputPanel_implementation.inputPanel_implementation.drawButtonWidth();
+	    inputPanel_implementation.inputPanel_implementation.drawButtonHeight();
+	    inputPanel_implementation.inputPanel_implementation.drawButtonInputWidth("Максимум - " + inputPanel_implementation.inputPanel_implementation.maxStrWidth);
+	    inputPanel_implementation.inputPanel_implementation.drawButtonInputHeight("Максимум - " + inputPanel_implementation.inputPanel_implementation.maxStrHeight);
+	    inputPanel_implementation.inputPanel_implementation.drawButtonStartGame();
+	    inputPanel_implementation.inputPanel_implementation.drawButtonBack();
 	    // The input screen replaces the mouse and key handlers; any other screen must set its own
 	    // again.
-	    GraphABC.GraphABC.OnMouseDown = inputPanel_implementation______.inputPanel_implementation______.inputPanelOnMouseDown;
-	    GraphABC.GraphABC.OnKeyPress = inputPanel_implementation______.inputPanel_implementation______.fillInputBox;
-	    GraphABC.GraphABC.OnKeyDown = inputPanel_implementation______.inputPanel_implementation______.exitInputBox;
+	    GraphABC.GraphABC.OnMouseDown = inputPanel_implementation.inputPanel_implementation.inputPanelOnMouseDown;
+	    GraphABC.GraphABC.OnKeyPress = inputPanel_implementation.inputPanel_implementation.fillInputBox;
+	    GraphABC.GraphABC.OnKeyDown = inputPanel_implementation.inputPanel_implementation.exitInputBox;
 	}
 	};
 	public delegate void InputPanelWindow();
@@ -667,19 +667,19 @@ namespace gameInterface
 	    GraphABC.GraphABC.ClearWindow();
 	    GraphABC.GraphABC.MaximizeWindow();
 	    UI.UiKit.FillArea();
-	    gameInterface_implementation______.gameInterface_implementation______.drawButtonExit();
+	    gameInterface_implementation.gameInterface_implementation.drawButtonExit();
 	    drawButtonCounter("Ходов: 0");
-	    GraphABC.GraphABC.OnMouseDown = gameInterface_implementation______.gameInterface_implementation______.gameInterfaceOnMouseDown;
+	    GraphABC.GraphABC.OnMouseDown = gameInterface_implementation.gameInterface_implementation.gameInterfaceOnMouseDown;
 	}
 	public static void finalGame()
 	{
 	    GraphABC.GraphABC.SetBrushColor(GraphABC.GraphABC.RGB(138, 149, 151));
 	    // Paints background over the counter area before the result buttons are drawn.
 	    GraphABC.GraphABC.FillRect(PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth()/50d)*9, PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight()/50d), PABCSystem.PABCSystem.Trunc(PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth()/50d)*9*5/3d), PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight()/50d)*45/9);
-	    gameInterface_implementation______.gameInterface_implementation______.drawButtonWin();
-	    gameInterface_implementation______.gameInterface_implementation______.drawButtonPlayerPath("Твой путь: " + strPlayerPath);
-	    gameInterface_implementation______.gameInterface_implementation______.drawButtonShortestPath("Кратчайший: " + strShortestPath);
-	    gameInterface_implementation______.gameInterface_implementation______.drawButtonPersentResult(strPersentResult + " %");
+	    gameInterface_implementation.gameInterface_implementation.drawButtonWin();
+	    gameInterface_implementation.gameInterface_implementation.drawButtonPlayerPath("Твой путь: " + strPlayerPath);
+	    gameInterface_implementation.gameInterface_implementation.drawButtonShortestPath("Кратчайший: " + strShortestPath);
+	    gameInterface_implementation.gameInterface_implementation.drawButtonPersentResult(strPersentResult + " %");
 	}
 	};
 	public delegate void GameInterfaceWindow();

@@ -4,7 +4,7 @@ using static mazeGenerator.mazeGenerator;
 using static gameLogic.gameLogic;
 using static UI.UiKit;
 using static windowRedactorMaze.windowRedactorMaze;
-using static redactorMaze_implementation______.redactorMaze_implementation______;
+using static redactorMaze_implementation.redactorMaze_implementation;
 
 namespace redactorMaze
 {

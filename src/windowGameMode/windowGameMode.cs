@@ -33,10 +33,10 @@ public class windowGameMode
 	{
 		GraphABC.GraphABC.ClearWindow();
 		UI.UiKit.FillArea();
-		windowGameMode_implementation______.windowGameMode_implementation______.drawButtonReadyMaze();
-		windowGameMode_implementation______.windowGameMode_implementation______.drawButtonGenerateMaze();
-		windowGameMode_implementation______.windowGameMode_implementation______.drawButtonBack();
-		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(windowGameMode_implementation______.windowGameMode_implementation______.windowGameModeOnMouseDown);
+		windowGameMode_implementation.windowGameMode_implementation.drawButtonReadyMaze();
+		windowGameMode_implementation.windowGameMode_implementation.drawButtonGenerateMaze();
+		windowGameMode_implementation.windowGameMode_implementation.drawButtonBack();
+		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(windowGameMode_implementation.windowGameMode_implementation.windowGameModeOnMouseDown);
 	}
 }
 

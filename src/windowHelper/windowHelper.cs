@@ -31,9 +31,9 @@ public class windowHelper
 	public static void drawWindowHelper()
 	{
 		UI.UiKit.FillArea();
-		windowHelper_implementation______.windowHelper_implementation______.rulesOfGame();
-		windowHelper_implementation______.windowHelper_implementation______.drawButtonExit();
-		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(windowHelper_implementation______.windowHelper_implementation______.windowHelperOnMOuseDown);
+		windowHelper_implementation.windowHelper_implementation.rulesOfGame();
+		windowHelper_implementation.windowHelper_implementation.drawButtonExit();
+		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(windowHelper_implementation.windowHelper_implementation.windowHelperOnMOuseDown);
 	}
 }
 

@@ -18,7 +18,7 @@ namespace windowListWithMazes
         public static void drawWindowListWithMazes(int currentPage)
         {
             //счётчик колличества лабиринтов в папке
-            mazes = windowListWithMazes_implementation______.windowListWithMazes_implementation______.countMazes();
+            mazes = windowListWithMazes_implementation.windowListWithMazes_implementation.countMazes();
             // Example: 25 names gives 3 pages; no names gives 0 pages and an empty page 1.
             totalPages = PABCSystem.PABCSystem.Ceil(mazes / 12.0);
             //начальное значение координаты X отвечающий за расположение кнопок в окне со списком лабиринтов
@@ -30,11 +30,11 @@ namespace windowListWithMazes
             windowListWithMazes.currentPage = currentPage;
             ClearWindow();
             UiKit.FillArea();
-            windowListWithMazes_implementation______.windowListWithMazes_implementation______.drawButtonBack();
-            windowListWithMazes_implementation______.windowListWithMazes_implementation______.drawButtonExit();
-            windowListWithMazes_implementation______.windowListWithMazes_implementation______.drawButtonNext();
-            OnMouseDown = windowListWithMazes_implementation______.windowListWithMazes_implementation______.windowListWithMazesOnMouseDown;
-            windowListWithMazes_implementation______.windowListWithMazes_implementation______.fillListMazes(mazes);
+            windowListWithMazes_implementation.windowListWithMazes_implementation.drawButtonBack();
+            windowListWithMazes_implementation.windowListWithMazes_implementation.drawButtonExit();
+            windowListWithMazes_implementation.windowListWithMazes_implementation.drawButtonNext();
+            OnMouseDown = windowListWithMazes_implementation.windowListWithMazes_implementation.windowListWithMazesOnMouseDown;
+            windowListWithMazes_implementation.windowListWithMazes_implementation.fillListMazes(mazes);
             //счётчик для открытия лабиринтов в окне список
             int count = PABCSystem.PABCSystem.Min(currentPage * 12, mazes);
             for (int i = (currentPage - 1) * 12 + 1; i <= count; i++)

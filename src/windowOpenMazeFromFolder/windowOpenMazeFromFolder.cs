@@ -24,11 +24,11 @@ namespace windowOpenMazeFromFolder
             workWithMazeInFolder.workWithMazeInFolder.isWritingFileName = true;
             workWithMazeInFolder.workWithMazeInFolder.drawButtonBack();
             workWithMazeInFolder.workWithMazeInFolder.drawButtonList();
-            windowOpenMazeFromFolder_implementation______.windowOpenMazeFromFolder_implementation______.drawButtonStart();
+            windowOpenMazeFromFolder_implementation.windowOpenMazeFromFolder_implementation.drawButtonStart();
             workWithMazeInFolder.workWithMazeInFolder.drawbuttonFileName();
             // Swapping the global handlers makes this window own mouse and keyboard input until
             // another window replaces them.
-            OnMouseDown = windowOpenMazeFromFolder_implementation______.windowOpenMazeFromFolder_implementation______.windowOpenMazeFromFolderOnMouseDown;
+            OnMouseDown = windowOpenMazeFromFolder_implementation.windowOpenMazeFromFolder_implementation.windowOpenMazeFromFolderOnMouseDown;
             OnKeyDown = workWithMazeInFolder.workWithMazeInFolder.exitInputBox;
             OnKeyPress = workWithMazeInFolder.workWithMazeInFolder.fillInputBox;
         }

@@ -22,13 +22,13 @@ namespace windowRedactorMaze
         {
             ClearWindow();
             UiKit.FillArea();
-            windowRedactorMaze_implementation______.windowRedactorMaze_implementation______.drawButtonReadyMaze();
-            windowRedactorMaze_implementation______.windowRedactorMaze_implementation______.drawButtonNewMaze();
-            windowRedactorMaze_implementation______.windowRedactorMaze_implementation______.drawButtonGenerateMaze();
-            windowRedactorMaze_implementation______.windowRedactorMaze_implementation______.drawButtonBack();
+            windowRedactorMaze_implementation.windowRedactorMaze_implementation.drawButtonReadyMaze();
+            windowRedactorMaze_implementation.windowRedactorMaze_implementation.drawButtonNewMaze();
+            windowRedactorMaze_implementation.windowRedactorMaze_implementation.drawButtonGenerateMaze();
+            windowRedactorMaze_implementation.windowRedactorMaze_implementation.drawButtonBack();
             // Replaces the mouse handler; keyboard handlers from other windows are left as they
             // were.
-            OnMouseDown = windowRedactorMaze_implementation______.windowRedactorMaze_implementation______.windowRedactorMazeOnMouseDown;
+            OnMouseDown = windowRedactorMaze_implementation.windowRedactorMaze_implementation.windowRedactorMazeOnMouseDown;
         }
     }
 

@@ -20,23 +20,23 @@ namespace windowSaveMaze
             {
                 // The name is typed into the same box as in the window that opens a maze.
                 workWithMazeInFolder.workWithMazeInFolder.isWritingFileName = true;
-                windowSaveMaze_implementation______.windowSaveMaze_implementation______.drawButtonSave();
+                windowSaveMaze_implementation.windowSaveMaze_implementation.drawButtonSave();
                 workWithMazeInFolder.workWithMazeInFolder.drawbuttonFileName();
                 OnKeyDown = workWithMazeInFolder.workWithMazeInFolder.exitInputBox;
                 OnKeyPress = workWithMazeInFolder.workWithMazeInFolder.fillInputBox;
             }
-            else windowSaveMaze_implementation______.windowSaveMaze_implementation______.drawButtonNoWay();
-            OnMouseDown = windowSaveMaze_implementation______.windowSaveMaze_implementation______.windowSaveMazeOnMouseDown;
+            else windowSaveMaze_implementation.windowSaveMaze_implementation.drawButtonNoWay();
+            OnMouseDown = windowSaveMaze_implementation.windowSaveMaze_implementation.windowSaveMazeOnMouseDown;
         }
     }
 }
 
-namespace windowSaveMaze_implementation______
+namespace windowSaveMaze_implementation
 {
     /// <summary>
     /// Button drawing and click handling for the save window.
     /// </summary>
-    public class windowSaveMaze_implementation______
+    public class windowSaveMaze_implementation
     {
         ///Функция рисует кнопку сохранить
         public static void drawButtonSave()

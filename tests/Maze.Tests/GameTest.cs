@@ -4,8 +4,8 @@ using System.Drawing;
 using System.IO;
 using Xunit;
 using G = GraphABC.GraphABC;
-using Impl = GraphABC_implementation______.GraphABC_implementation______;
-using Logic = gameLogic_implementation______.gameLogic_implementation______;
+using Impl = GraphABC_implementation.GraphABC_implementation;
+using Logic = gameLogic_implementation.gameLogic_implementation;
 using Data = mazeData.mazeData;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -156,7 +156,7 @@ namespace MazeTests
         protected static void Tool(int tool)
         {
             int unit = G.ScreenWidth() / 64;
-            Click(G.ScreenWidth() / 2 - 7 * unit + 4 * unit * (tool - 1) + unit, redactorMaze_implementation______.redactorMaze_implementation______.yMode + 5);
+            Click(G.ScreenWidth() / 2 - 7 * unit + 4 * unit * (tool - 1) + unit, redactorMaze_implementation.redactorMaze_implementation.yMode + 5);
         }
 
         protected static void ClickEditorSave()

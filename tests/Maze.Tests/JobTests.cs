@@ -2,7 +2,7 @@ using System.Drawing;
 using System.IO;
 using Xunit;
 using G = GraphABC.GraphABC;
-using Logic = gameLogic_implementation______.gameLogic_implementation______;
+using Logic = gameLogic_implementation.gameLogic_implementation;
 using Data = mazeData.mazeData;
 using Editor = redactorMaze.redactorMaze;
 
@@ -176,7 +176,7 @@ namespace MazeTests
             ClickExit();
             ClickNo();
             Assert.Equal("gameInterfaceOnMouseDown", Screen());
-            Assert.False(gameInterface_implementation______.gameInterface_implementation______.isWarning);
+            Assert.False(gameInterface_implementation.gameInterface_implementation.isWarning);
             ClickExit();
             ClickYes();
             Assert.Equal("windowGameModeOnMouseDown", Screen());

@@ -1,6 +1,6 @@
 using System.IO;
 using Xunit;
-using Logic = gameLogic_implementation______.gameLogic_implementation______;
+using Logic = gameLogic_implementation.gameLogic_implementation;
 using Data = mazeData.mazeData;
 using Panel = inputPanel.inputPanel;
 using Names = workWithMazeInFolder.workWithMazeInFolder;
@@ -73,7 +73,7 @@ namespace MazeTests
             Assert.Equal("", Panel.strWidth);
             Assert.Equal("99", Panel.strHeight);
             string shown = Region(100, 150, 250, 75);
-            inputPanel_implementation______.inputPanel_implementation______.drawButtonInputWidth("Минимум - 5");
+            inputPanel_implementation.inputPanel_implementation.drawButtonInputWidth("Минимум - 5");
             Assert.Equal(shown, Region(100, 150, 250, 75));
 
             Click(225, 187);
@@ -82,7 +82,7 @@ namespace MazeTests
             Assert.Equal("inputPanelOnMouseDown", Screen());
             Assert.Equal("", Panel.strHeight);
             shown = Region(450, 150, 250, 75);
-            inputPanel_implementation______.inputPanel_implementation______.drawButtonInputHeight("Максимум - " + inputPanel_implementation______.inputPanel_implementation______.maxStrHeight);
+            inputPanel_implementation.inputPanel_implementation.drawButtonInputHeight("Максимум - " + inputPanel_implementation.inputPanel_implementation.maxStrHeight);
             Assert.Equal(shown, Region(450, 150, 250, 75));
         }
 
@@ -109,14 +109,14 @@ namespace MazeTests
             Click(400, 290);
             Assert.Equal("windowOpenMazeFromFolderOnMouseDown", Screen());
             string shown = Region(175, 130, 450, 40);
-            windowOpenMazeFromFolder_implementation______.windowOpenMazeFromFolder_implementation______.drawButtonIsGoodMaze("Такого лабиринта нет!");
+            windowOpenMazeFromFolder_implementation.windowOpenMazeFromFolder_implementation.drawButtonIsGoodMaze("Такого лабиринта нет!");
             Assert.Equal(shown, Region(175, 130, 450, 40));
 
             Type("big");
             Click(400, 290);
             Assert.Equal("windowOpenMazeFromFolderOnMouseDown", Screen());
             shown = Region(175, 130, 450, 40);
-            windowOpenMazeFromFolder_implementation______.windowOpenMazeFromFolder_implementation______.drawButtonIsGoodMaze("Лабиринт слишком большой");
+            windowOpenMazeFromFolder_implementation.windowOpenMazeFromFolder_implementation.drawButtonIsGoodMaze("Лабиринт слишком большой");
             Assert.Equal(shown, Region(175, 130, 450, 40));
         }
 
@@ -158,7 +158,7 @@ namespace MazeTests
             ClickEditorSave();
             Assert.Equal("windowSaveMazeOnMouseDown", Screen());
             string shown = Region(175, 130, 450, 40);
-            windowSaveMaze_implementation______.windowSaveMaze_implementation______.drawButtonNoWay();
+            windowSaveMaze_implementation.windowSaveMaze_implementation.drawButtonNoWay();
             Assert.Equal(shown, Region(175, 130, 450, 40));
             Type("abc");
             Click(400, 290);
@@ -195,7 +195,7 @@ namespace MazeTests
             for (int x = 0; x <= 4; x++)
                 for (int y = 0; y <= 3; y++) saved[x, y] = Data.maze[x].NullBasedArray[y];
             saveAndLoadMaze.saveAndLoadMaze.saveMazeToFile("keep");
-            redactorMaze_implementation______.redactorMaze_implementation______.clearMaze();
+            redactorMaze_implementation.redactorMaze_implementation.clearMaze();
             Data.width = 0;
             Data.height = 0;
 

@@ -5,13 +5,13 @@ using System.Windows.Forms;
 using GraphABC;
 using static PABCSystem.PABCSystem;
 
-namespace windowGameMode_implementation______
+namespace windowGameMode_implementation
 {
 [GameModeWindowImplementationAttribute]
-public class windowGameMode_implementation______
+public class windowGameMode_implementation
 {
 
-	static windowGameMode_implementation______()
+	static windowGameMode_implementation()
 	{
 	}
 

@@ -5,17 +5,17 @@ using System.Windows.Forms;
 using GraphABC;
 using static PABCSystem.PABCSystem;
 
-namespace UI_implementation______
+namespace UI_implementation
 {
 /// <summary>
 /// Marker type. Its static constructor and HookUiImplStart have empty bodies, so calling the hook
 /// does nothing beyond initializing the type.
 /// </summary>
 [UiImplementationAttribute]
-public class UI_implementation______
+public class UI_implementation
 {
 
-	static UI_implementation______()
+	static UI_implementation()
 	{
 	}
 

@@ -5,13 +5,13 @@ using System.Windows.Forms;
 using GraphABC;
 using static PABCSystem.PABCSystem;
 
-namespace windowHelper_implementation______
+namespace windowHelper_implementation
 {
 [HelpWindowImplementationAttribute]
-public class windowHelper_implementation______
+public class windowHelper_implementation
 {
 
-	static windowHelper_implementation______()
+	static windowHelper_implementation()
 	{
 	}
 

@@ -1,12 +1,12 @@
 using UI;
 using static GraphABC.GraphABC;
 
-namespace windowRedactorMaze_implementation______
+namespace windowRedactorMaze_implementation
 {
     /// <summary>
     /// Button drawing and click handling for the editor menu.
     /// </summary>
-    public class windowRedactorMaze_implementation______
+    public class windowRedactorMaze_implementation
     {
         ///Функция рисует кнопку ОТКРЫТЬ ГОТОВЫЙ ЛАБИРИНТ
         public static void drawButtonReadyMaze()

@@ -5,13 +5,13 @@ using System.Windows.Forms;
 using GraphABC;
 using static PABCSystem.PABCSystem;
 
-namespace Window_Game_implementation______
+namespace Window_Game_implementation
 {
 [GameWindowImplementationAttribute]
-public class Window_Game_implementation______
+public class Window_Game_implementation
 {
 
-	static Window_Game_implementation______()
+	static Window_Game_implementation()
 	{
 	}
 

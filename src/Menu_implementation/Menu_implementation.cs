@@ -5,13 +5,13 @@ using System.Windows.Forms;
 using GraphABC;
 using static PABCSystem.PABCSystem;
 
-namespace Menu_implementation______
+namespace Menu_implementation
 {
 [MainMenuImplementationAttribute]
-public class Menu_implementation______
+public class Menu_implementation
 {
 
-	static Menu_implementation______()
+	static Menu_implementation()
 	{
 	}
 

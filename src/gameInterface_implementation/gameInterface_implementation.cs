@@ -1,6 +1,6 @@
 using UI;
 
-namespace gameInterface_implementation______
+namespace gameInterface_implementation
 {
     /// <summary>
     /// Static panel that draws the exit button, its yes/no confirmation, and the end-of-game result
@@ -8,7 +8,7 @@ namespace gameInterface_implementation______
     /// hit-testing must use the same formulas.
     /// </summary>
     [UiPanel]
-    public class gameInterface_implementation______
+    public class gameInterface_implementation
     {
         /// <summary>
         /// True while the confirmation is on screen; the mouse handler uses it to decide whether

@@ -1,12 +1,12 @@
 using UI;
 using static GraphABC.GraphABC;
 
-namespace windowListWithMazes_implementation______
+namespace windowListWithMazes_implementation
 {
     /// <summary>
     /// Reads the name index file and handles clicks in the list window.
     /// </summary>
-    public class windowListWithMazes_implementation______
+    public class windowListWithMazes_implementation
     {
         ///Функция подсчёта колличества лабиринтов
         public static int countMazes()

@@ -8,16 +8,16 @@ using static UI.UiKit;
 using static windowRedactorMaze.windowRedactorMaze;
 using static redactorMaze.redactorMaze;
 
-namespace redactorMaze_implementation______
+namespace redactorMaze_implementation
 {
   /// <summary>
   /// Cell codes used by the editor: 0 wall, 1 passage, 2 start, 3 finish.
   /// </summary>
-  public class redactorMaze_implementation______
+  public class redactorMaze_implementation
   {
     //глобальные переменные класса
 
-    static redactorMaze_implementation______()
+    static redactorMaze_implementation()
     {
       // Tool bar row: at 1920 px wide, the top is 40 px and the height is 53 px.
       yMode = Trunc(ScreenWidth() / 48.0);

@@ -1,12 +1,12 @@
 using UI;
 using static GraphABC.GraphABC;
 
-namespace windowOpenMazeFromFolder_implementation______
+namespace windowOpenMazeFromFolder_implementation
 {
     /// <summary>
     /// Button drawing and click handling for the open-by-name window.
     /// </summary>
-    public class windowOpenMazeFromFolder_implementation______
+    public class windowOpenMazeFromFolder_implementation
     {
         ///Функция рисует кнопку старт
         public static void drawButtonStart()

@@ -7,10 +7,10 @@ using System.Runtime.InteropServices;
 using GraphABC;
 using GraphABCHelper;
 
-namespace GraphABC_implementation______
+namespace GraphABC_implementation
 {
 [MainProgramAttribute]
-public class GraphABC_implementation______
+public class GraphABC_implementation
 {
 	/// <summary>
 	/// This thread is suspended while waiting for typed input. The Enter button and the Return key
