@@ -23,14 +23,6 @@ namespace GraphABCHelper
 
 namespace GraphABC
 {
-    /// <summary>
-    /// Mouse handler: x and y in the window, mousebutton 1 for the left button and 2 for the right.
-    /// </summary>
-    public delegate void k(int x, int y, int mousebutton);
-    /// <summary>
-    /// Key handler: the key code, such as 87 for W, 8 for Backspace and 13 for Enter.
-    /// </summary>
-    public delegate void v(int key);
     public delegate void IOPanelHideHandler();
     public delegate void KeyReadlnHandler();
 
@@ -115,8 +107,15 @@ namespace GraphABC
 
     public class GraphABC
     {
-        public static k OnMouseDown;
-        public static v OnKeyDown;
+        /// <summary>
+        /// Mouse handler: x and y in the window, mousebutton 1 for the left button and 2 for the
+        /// right.
+        /// </summary>
+        public static Action<int, int, int> OnMouseDown;
+        /// <summary>
+        /// Key handler: the key code, such as 87 for W, 8 for Backspace and 13 for Enter.
+        /// </summary>
+        public static Action<int> OnKeyDown;
         public static Action<char> OnKeyPress;
         public static Action OnResize;
 

@@ -31,7 +31,7 @@ public class Menu
 		Menu_implementation.Menu_implementation.drawButtonGame();
 		Menu_implementation.Menu_implementation.drawButtonHelp();
 		Menu_implementation.Menu_implementation.drawButtonExit();
-		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(Menu_implementation.Menu_implementation.MenuOnMouseDown);
+		GraphABC.GraphABC.OnMouseDown = Menu_implementation.Menu_implementation.MenuOnMouseDown;
 	}
 }
 

@@ -83,7 +83,7 @@ public class Menu_implementation
 		UI.UiKit.FillArea();
 		// The click handler is replaced before the buttons are drawn. "Нет" and "Да" take the Help
 		// and Exit rectangles, so the same regions now mean different things.
-		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(exitOnMouseDown);
+		GraphABC.GraphABC.OnMouseDown = exitOnMouseDown;
 		buttonExitWarning = UI.UiKit.CreateButton(200,100,400,100,"Вы уверены?",GraphABC.GraphABC.RGB(0,102,51),GraphABC.GraphABC.RGB(24,21,19),20);
 		UI.UiKit.drawButton(buttonExitWarning);
 		buttonNo = UI.UiKit.CreateButton(275,225,250,80,"Нет",GraphABC.GraphABC.RGB(0,102,51),GraphABC.GraphABC.RGB(24,21,19),20);

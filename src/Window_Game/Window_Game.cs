@@ -37,7 +37,7 @@ public class Window_Game
 		Window_Game_implementation.Window_Game_implementation.drawButtonGameMaze();
 		Window_Game_implementation.Window_Game_implementation.drawButtonRedactorMaze();
 		Window_Game_implementation.Window_Game_implementation.drawButtonBack();
-		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(Window_Game_implementation.Window_Game_implementation.windowGameOnMouseDown);
+		GraphABC.GraphABC.OnMouseDown = Window_Game_implementation.Window_Game_implementation.windowGameOnMouseDown;
 	}
 }
 

@@ -34,7 +34,7 @@ namespace gameLogic
             gameLogic_implementation.gameLogic_implementation.PlayerX = mazeData.mazeData.sx;
             gameLogic_implementation.gameLogic_implementation.PlayerY = mazeData.mazeData.sy;
             shortestPath = dijkstra(mazeData.mazeData.sx, mazeData.mazeData.sy, mazeData.mazeData.fx, mazeData.mazeData.fy);
-            GraphABC.GraphABC.OnKeyDown = new GraphABC.v(gameLogic_implementation.gameLogic_implementation.movingOnKeyDown);
+            GraphABC.GraphABC.OnKeyDown = gameLogic_implementation.gameLogic_implementation.movingOnKeyDown;
             gameLogic_implementation.gameLogic_implementation.gameFinished = false;
         }
       /// <summary>
@@ -152,7 +152,7 @@ namespace gameLogic
         gameLogic_implementation.gameLogic_implementation.PlayerX = mazeData.mazeData.sx;
         gameLogic_implementation.gameLogic_implementation.PlayerY = mazeData.mazeData.sy;
         shortestPath = dijkstra(mazeData.mazeData.sx, mazeData.mazeData.sy, mazeData.mazeData.fx, mazeData.mazeData.fy);
-        GraphABC.GraphABC.OnKeyDown = new GraphABC.v(gameLogic_implementation.gameLogic_implementation.movingOnKeyDown);
+        GraphABC.GraphABC.OnKeyDown = gameLogic_implementation.gameLogic_implementation.movingOnKeyDown;
         gameLogic_implementation.gameLogic_implementation.gameFinished = false;
       }
     }

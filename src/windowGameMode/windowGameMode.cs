@@ -36,7 +36,7 @@ public class windowGameMode
 		windowGameMode_implementation.windowGameMode_implementation.drawButtonReadyMaze();
 		windowGameMode_implementation.windowGameMode_implementation.drawButtonGenerateMaze();
 		windowGameMode_implementation.windowGameMode_implementation.drawButtonBack();
-		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(windowGameMode_implementation.windowGameMode_implementation.windowGameModeOnMouseDown);
+		GraphABC.GraphABC.OnMouseDown = windowGameMode_implementation.windowGameMode_implementation.windowGameModeOnMouseDown;
 	}
 }
 

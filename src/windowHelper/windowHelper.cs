@@ -33,7 +33,7 @@ public class windowHelper
 		UI.UiKit.FillArea();
 		windowHelper_implementation.windowHelper_implementation.rulesOfGame();
 		windowHelper_implementation.windowHelper_implementation.drawButtonExit();
-		GraphABC.GraphABC.OnMouseDown = new GraphABC.k(windowHelper_implementation.windowHelper_implementation.windowHelperOnMOuseDown);
+		GraphABC.GraphABC.OnMouseDown = windowHelper_implementation.windowHelper_implementation.windowHelperOnMOuseDown;
 	}
 }
 
