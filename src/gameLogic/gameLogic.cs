@@ -27,10 +27,9 @@ namespace gameLogic
             setupFinishForRandomGeneratedMap();
             mazeData.mazeData.drawMaze();
             mazeData.mazeData.drawMazeGrid();
-            // Start and finish are drawn with the coordinate pairs swapped relative to their
-            // names; the player starts at sx,sy and wins on reaching fx,fy.
-            mazeData.mazeData.drawMazeStart(mazeData.mazeData.fx,mazeData.mazeData.fy);
-            mazeData.mazeData.drawMazeFinish(mazeData.mazeData.sx,mazeData.mazeData.sy);
+            // The player starts at sx,sy and wins on reaching fx,fy.
+            mazeData.mazeData.drawMazeFinish(mazeData.mazeData.fx,mazeData.mazeData.fy);
+            mazeData.mazeData.drawMazeStart(mazeData.mazeData.sx,mazeData.mazeData.sy);
             gameLogic_implementation.gameLogic_implementation.PlayerX = mazeData.mazeData.sx;
             gameLogic_implementation.gameLogic_implementation.PlayerY = mazeData.mazeData.sy;
             shortestPath = dijkstra(mazeData.mazeData.sx, mazeData.mazeData.sy, mazeData.mazeData.fx, mazeData.mazeData.fy);
@@ -146,8 +145,8 @@ namespace gameLogic
         gameLogic_implementation.gameLogic_implementation.playerPathCount = 0;
         gameInterface.gameInterface.drawGameInterface();
         mazeData.mazeData.drawMaze();
-        mazeData.mazeData.drawMazeStart(mazeData.mazeData.fx,mazeData.mazeData.fy);
-        mazeData.mazeData.drawMazeFinish(mazeData.mazeData.sx,mazeData.mazeData.sy);
+        mazeData.mazeData.drawMazeFinish(mazeData.mazeData.fx,mazeData.mazeData.fy);
+        mazeData.mazeData.drawMazeStart(mazeData.mazeData.sx,mazeData.mazeData.sy);
         mazeData.mazeData.drawMazeGrid();
         gameLogic_implementation.gameLogic_implementation.PlayerX = mazeData.mazeData.sx;
         gameLogic_implementation.gameLogic_implementation.PlayerY = mazeData.mazeData.sy;

@@ -94,17 +94,16 @@ namespace mazeData
 	    GraphABC.GraphABC.SetPenColor(System.Drawing.Color.Black);
 	}
 	/// <summary>
-	/// drawMazeStart paints red, the finish's colour, and drawMazeFinish blue, the start's (as the
-	/// help and the editor's tools show them), so callers pass fx, fy to the first and sx, sy to
-	/// the second; the parameter names shadow the static fields.
+	/// drawMazeFinish paints the finish red and drawMazeStart the start blue, as the help and the
+	/// editor's tools show them; the parameter names shadow the static fields.
 	/// </summary>
-	public static void drawMazeStart(int fx,int fy)
+	public static void drawMazeFinish(int fx,int fy)
 	{
 	    fillCell(fx, fy, System.Drawing.Color.Red);
 	    // Refills the background from the window corner after a cell is recoloured.
 	    GraphABC.GraphABC.FloodFill(0, 0, GraphABC.GraphABC.RGB(138, 149, 151));
 	}
-	public static void drawMazeFinish(int sx,int sy)
+	public static void drawMazeStart(int sx,int sy)
 	{
 	    fillCell(sx, sy, System.Drawing.Color.Blue);
 	    GraphABC.GraphABC.FloodFill(0, 0, GraphABC.GraphABC.RGB(138, 149, 151));

@@ -49,8 +49,8 @@ namespace redactorMaze
         drawMaze();
         // Red, the finish, is drawn at (fx, fy) and blue, the start, at (sx, sy), where the cell
         // codes below set 3 and 2.
-        drawMazeStart(fx, fy);
-        drawMazeFinish(sx, sy);
+        drawMazeFinish(fx, fy);
+        drawMazeStart(sx, sy);
         // Codes 2 and 3 are written after drawMaze, so the redraw shows the generator's cells and
         // not these marks.
         maze[sx].NullBasedArray[sy] = 2;
@@ -98,8 +98,8 @@ namespace redactorMaze
       MaximizeWindow();
       FillArea();
       drawMaze();
-      if (isSetFinish) drawMazeStart(fx, fy);
-      if (isSetStart) drawMazeFinish(sx, sy);
+      if (isSetFinish) drawMazeFinish(fx, fy);
+      if (isSetStart) drawMazeStart(sx, sy);
       drawMazeGrid();
       drawButtonExit();
       //отрисовка функционалных кнопок
