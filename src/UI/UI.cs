@@ -32,7 +32,7 @@ public class UiKit
 	/// <summary>
 	/// The rectangle is given as an origin plus width and height, not as two corners.
 	/// </summary>
-	public static Button CreateButton(int x, int y, int w, int h, string text, System.Drawing.Color bruhColor, System.Drawing.Color fontColor, int fontsize)
+	public static Button CreateButton(int x, int y, int w, int h, string text, System.Drawing.Color brushColor, System.Drawing.Color fontColor, int fontsize)
 	{
 		Button button = new Button();
 		button.size.x = x;
@@ -40,7 +40,7 @@ public class UiKit
 		button.size.w = w;
 		button.size.h = h;
 		button.text = text;
-		button.bruhColor = bruhColor;
+		button.brushColor = brushColor;
 		button.fontColor = fontColor;
 		button.fontsize = fontsize;
 		return button;
@@ -48,7 +48,7 @@ public class UiKit
 
 	public static void drawButton(Button button)
 	{
-		GraphABC.GraphABC.SetBrushColor(button.bruhColor);
+		GraphABC.GraphABC.SetBrushColor(button.brushColor);
 		GraphABC.GraphABC.SetFontColor(button.fontColor);
 		GraphABC.GraphABC.SetFontSize(button.fontsize);
 		// Rectangle takes corner coordinates, so width and height are added to the origin. The
@@ -74,18 +74,9 @@ public struct Button
 {
 	public ButtonSize size;
 	public string text;
-	public System.Drawing.Color bruhColor;
+	public System.Drawing.Color brushColor;
 	public System.Drawing.Color fontColor;
 	public int fontsize;
-
-	/// <summary>
-	/// Makes this an empty button, with no size and no text.
-	/// </summary>
-	public void ge()
-	{
-		this = new Button();
-		text = "";
-	}
 }
 
 public struct ButtonSize

@@ -25,7 +25,6 @@ namespace gameInterface_implementation
         public static void drawButtonExit()
         {
             UI.Button button = default(UI.Button);
-            button.ge();
             int locx, locy;
             int locw, loch;
           	//coord and pixels for button
@@ -89,11 +88,8 @@ namespace gameInterface_implementation
       /// </summary>
       public static void drawButtonWarning() {
         UI.Button locbutton = default(UI.Button);
-        locbutton.ge();
         UI.Button locbuttonYes = default(UI.Button);
-        locbuttonYes.ge();
         UI.Button locbuttonNo = default(UI.Button);
-        locbuttonNo.ge();
         //draw rectang
         GraphABC.GraphABC.SetBrushColor(GraphABC.GraphABC.RGB(138, 149, 151));
         // The backing spans one to eight units across and one to five units down, one pixel larger
@@ -137,7 +133,6 @@ namespace gameInterface_implementation
       /// </summary>
       public static void drawButtonWin() {
       	UI.Button button = default(UI.Button);
-        button.ge();
         int locx, locy;
         int locw, loch;
         locx = PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 2) - PABCSystem.PABCSystem.Trunc( GraphABC.GraphABC.ScreenWidth() / 6);
@@ -152,7 +147,6 @@ namespace gameInterface_implementation
       /// </summary>
       public static void drawButtonPlayerPath(string text) {
       	UI.Button button = default(UI.Button);
-        button.ge();
         int locx, locy;
         int locw, loch;
         locx = PABCSystem.PABCSystem.Trunc(PABCSystem.PABCSystem.Round(GraphABC.GraphABC.ScreenWidth() / 2));
@@ -168,7 +162,6 @@ namespace gameInterface_implementation
       /// </summary>
       public static void drawButtonShortestPath(string text) {
       	UI.Button button = default(UI.Button);
-        button.ge();
         int locx, locy;
         int locw, loch;
         locx = PABCSystem.PABCSystem.Trunc(PABCSystem.PABCSystem.Round(GraphABC.GraphABC.ScreenWidth() / 2));
@@ -184,7 +177,6 @@ namespace gameInterface_implementation
       /// </summary>
       public static void drawButtonPersentResult(string text) {
       	UI.Button button = default(UI.Button);
-      	button.ge();
         int locx, locy;
         int locw, loch;
         locx = PABCSystem.PABCSystem.Trunc(PABCSystem.PABCSystem.Round(GraphABC.GraphABC.ScreenWidth() / 2)) + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 4);
