@@ -19,18 +19,10 @@ namespace mazeData
 	    // Drawing is locked so the full grid appears at once after UnlockDrawing.
 	    GraphABC.GraphABC.LockDrawing();
 	    fillCell(sx,sy,System.Drawing.Color.Blue);
-	    {
 	    // Bounds are inclusive, matching the grid filled in generateMaze.
-	    int _ = width;
-	    int x=0;
-	    if (x<=_)
-	    while (true)
+	    for (int x=0; x<=width; x++)
 	    {
-	        {
-	        int _1 = height;
-	        int y=0;
-	        if (y<=_1)
-	        while (true)
+	        for (int y=0; y<=height; y++)
 	        {
 	            // 0 is a wall and is filled black; any nonzero value is open and filled white.
 	            if ((maze[x].NullBasedArray[y-0]==0))
@@ -42,14 +34,7 @@ namespace mazeData
 	            GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.White);
 	            };
 	            GraphABC.GraphABC.FillRect(x*12+offsetX,y*12+offsetY,(x+1)*12+offsetX,(y+1)*12+offsetY);
-	        if (y>=_1) break;
-	        y++;
 	        };
-	        };
-	        
-	    if (x>=_) break;
-	    x++;
-	    };
 	    };
 	    GraphABC.GraphABC.UnlockDrawing();
 	}
@@ -65,30 +50,14 @@ namespace mazeData
 	public static void drawMazeGrid()
 	{
 	    GraphABC.GraphABC.LockDrawing();
-	    {
 	    // width+2 vertical lines bound the width+1 columns drawn by drawMaze.
-	    int _ = width+1;
-	    int x=0;
-	    if (x<=_)
-	    while (true)
+	    for (int x=0; x<=width+1; x++)
 	    {
 	        GraphABC.GraphABC.Line(x*12+offsetX,offsetY,x*12+offsetX,(height+1)*12+offsetY);
-	        
-	    if (x>=_) break;
-	    x++;
 	    };
-	    };
-	    {
-	    int _1 = height+1;
-	    int y=0;
-	    if (y<=_1)
-	    while (true)
+	    for (int y=0; y<=height+1; y++)
 	    {
 	        GraphABC.GraphABC.Line(offsetX,y*12+offsetY,(width+1)*12+offsetX,y*12+offsetY);
-	        
-	    if (y>=_1) break;
-	    y++;
-	    };
 	    };
 	    GraphABC.GraphABC.UnlockDrawing();
 	    GraphABC.GraphABC.SetPenColor(System.Drawing.Color.Black);

@@ -17,29 +17,14 @@ namespace mazeGenerator
 	    mazeData.mazeData.height = inputPanel.inputPanel.inputHeight*2;
 	    // Resizing repaints through GraphABC's own Redraw.
 	    GraphABC.GraphABC.OnResize = GraphABC.GraphABC.Redraw;
+	    for (j=0; j<=mazeData.mazeData.width; j++)
 	    {
-	    int _ = mazeData.mazeData.width;
-	    j =0;
-	    if (j<=_)
-	    while (true)
-	    {
-	        {
-	        int _1 = mazeData.mazeData.height;
-	        i=0;
-	        if (i<=_1)
-	        while (true)
+	        for (i=0; i<=mazeData.mazeData.height; i++)
 	        {
 	            // The grid spans 0..width by 0..height inclusive, so maze[j] must hold at least
 	            // height+1 entries and maze at least width+1 rows.
 	            mazeData.mazeData.maze[j].NullBasedArray[i-0] = 0;
-	        if (i>=_1) break;
-	        i++;
 	        };
-	        };
-	        
-	    if (j>=_) break;
-	    j++;
-	    };
 	    };
 	    F = 1;
 	    x = mazeData.mazeData.sx;
@@ -147,28 +132,13 @@ namespace mazeGenerator
 	    mazeGenerator_implementation.mazeGenerator_implementation.removeRandomWalls();
 	    if (Window_Game.Window_Game.isRedactor)
 	    {
+	        for (i=0; i<=mazeData.mazeData.width; i++)
 	        {
-	        int _2 = mazeData.mazeData.width;
-	        i =0;
-	        if (i<=_2)
-	        while (true)
-	        {
-	            {
-	            int _3 = mazeData.mazeData.height;
-	            j=0;
-	            if (j<=_3)
-	            while (true)
+	            for (j=0; j<=mazeData.mazeData.height; j++)
 	            {
 	                // In the editor mode every open cell is reset to 1, dropping the step numbers.
 	                if ((mazeData.mazeData.maze[i].NullBasedArray[j-0]!=0)) mazeData.mazeData.maze[i].NullBasedArray[j-0] = 1;
-	            if (j>=_3) break;
-	            j++;
 	            };
-	            };
-	            
-	        if (i>=_2) break;
-	        i++;
-	        };
 	        };
 	    };
 	}

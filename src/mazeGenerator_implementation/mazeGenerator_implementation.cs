@@ -11,11 +11,7 @@ namespace mazeGenerator_implementation
 	public static void removeRandomWalls()
 	{
 	    int generator = mazeData.mazeData.width*mazeData.mazeData.height/35;
-	    {
-	    int _ = generator;
-	    int i=1;
-	    if (i<=_)
-	    while (true)
+	    for (int i=1; i<=generator; i++)
 	    {
 	        // Random even coordinate from 2 up to 2*(input-2); the later +1 on one axis turns it
 	        // into a wall between two cells.
@@ -36,10 +32,6 @@ namespace mazeGenerator_implementation
 	                if (flag) mazeData.mazeData.maze[x].NullBasedArray[y-0] = Int32.MaxValue/2;
 	            };
 	        };
-	        
-	    if (i>=_) break;
-	    i++;
-	    };
 	    };
 	}
 	public static void CenterMazeHorizontally()
