@@ -52,16 +52,16 @@ namespace gameLogic
             {
                 // x and y run from 1 to size-1 and read one cell on each side, so the maze array
                 // must have indexes 0..width and 0..height.
-                if ((x != mazeData.mazeData.sx || y != mazeData.mazeData.sy) && mazeData.mazeData.maze[x].NullBasedArray[y - 0] >= wallOnSomePlace && 
-                   (mazeData.mazeData.maze[x - 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x + 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y + 1 - 0] == 0 ||
-                    mazeData.mazeData.maze[x - 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x + 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y - 1 - 0] == 0 ||
-                    mazeData.mazeData.maze[x - 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y - 1 - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y + 1 - 0] == 0 ||
-                    mazeData.mazeData.maze[x + 1].NullBasedArray[y - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y - 1 - 0] + mazeData.mazeData.maze[x ].NullBasedArray[y + 1 - 0] == 0)
+                if ((x != mazeData.mazeData.sx || y != mazeData.mazeData.sy) && mazeData.mazeData.maze[x].NullBasedArray[y] >= wallOnSomePlace && 
+                   (mazeData.mazeData.maze[x - 1].NullBasedArray[y] + mazeData.mazeData.maze[x + 1].NullBasedArray[y] + mazeData.mazeData.maze[x ].NullBasedArray[y + 1] == 0 ||
+                    mazeData.mazeData.maze[x - 1].NullBasedArray[y] + mazeData.mazeData.maze[x + 1].NullBasedArray[y] + mazeData.mazeData.maze[x ].NullBasedArray[y - 1] == 0 ||
+                    mazeData.mazeData.maze[x - 1].NullBasedArray[y] + mazeData.mazeData.maze[x ].NullBasedArray[y - 1] + mazeData.mazeData.maze[x ].NullBasedArray[y + 1] == 0 ||
+                    mazeData.mazeData.maze[x + 1].NullBasedArray[y] + mazeData.mazeData.maze[x ].NullBasedArray[y - 1] + mazeData.mazeData.maze[x ].NullBasedArray[y + 1] == 0)
                    )
                 {
                     mazeData.mazeData.fx = x;
                     mazeData.mazeData.fy = y;
-                    wallOnSomePlace = mazeData.mazeData.maze[x].NullBasedArray[y - 0];
+                    wallOnSomePlace = mazeData.mazeData.maze[x].NullBasedArray[y];
                 }
             }
         }
@@ -79,13 +79,13 @@ namespace gameLogic
         //initialization
         for (int i = 0; i <= mazeData.mazeData.width; i++) {
             for (int counter = 0; counter <= mazeData.mazeData.height; counter++) {
-                dist[i].NullBasedArray[counter - 0] = int.MaxValue;
-                gameLogic_implementation.gameLogic_implementation.prev[i].NullBasedArray[counter - 0].x = -1;
-                gameLogic_implementation.gameLogic_implementation.prev[i].NullBasedArray[counter - 0].y = -1;
-                visited[i].NullBasedArray[counter - 0] = false;
+                dist[i].NullBasedArray[counter] = int.MaxValue;
+                gameLogic_implementation.gameLogic_implementation.prev[i].NullBasedArray[counter].x = -1;
+                gameLogic_implementation.gameLogic_implementation.prev[i].NullBasedArray[counter].y = -1;
+                visited[i].NullBasedArray[counter] = false;
             }
         }
-        dist[sx].NullBasedArray[sy - 0] = 0;
+        dist[sx].NullBasedArray[sy] = 0;
         //moving from entry to finish
         do
         {
@@ -95,47 +95,47 @@ namespace gameLogic
             min = int.MaxValue;
             for (int i = 0; i <= mazeData.mazeData.width; i++) {
                 for (int counter = 0; counter <= mazeData.mazeData.height; counter++) {
-                    if (!visited[i].NullBasedArray[counter - 0] && dist[i].NullBasedArray[counter - 0] < min)
+                    if (!visited[i].NullBasedArray[counter] && dist[i].NullBasedArray[counter] < min)
                     {
-                        min = dist[i].NullBasedArray[counter - 0];
+                        min = dist[i].NullBasedArray[counter];
                         X = i;
                         Y = counter;
                     }
                 }
             }
             //if move avaible
-            if ( Y > 0 && mazeData.mazeData.maze[X].NullBasedArray[Y - 1 - 0] != 0 && !visited[X].NullBasedArray[Y - 1 - 0] && dist[X].NullBasedArray[Y - 1 - 0] > dist[X].NullBasedArray[Y - 0] + 1)
+            if ( Y > 0 && mazeData.mazeData.maze[X].NullBasedArray[Y - 1] != 0 && !visited[X].NullBasedArray[Y - 1] && dist[X].NullBasedArray[Y - 1] > dist[X].NullBasedArray[Y] + 1)
             {
-                dist[X].NullBasedArray[Y - 1 - 0] = dist[X].NullBasedArray[Y - 0] + 1;
-                gameLogic_implementation.gameLogic_implementation.prev[X].NullBasedArray[Y - 1 - 0].x = X;
-                gameLogic_implementation.gameLogic_implementation.prev[X].NullBasedArray[Y - 1 - 0].y = Y;
+                dist[X].NullBasedArray[Y - 1] = dist[X].NullBasedArray[Y] + 1;
+                gameLogic_implementation.gameLogic_implementation.prev[X].NullBasedArray[Y - 1].x = X;
+                gameLogic_implementation.gameLogic_implementation.prev[X].NullBasedArray[Y - 1].y = Y;
             }
-            if (Y < mazeData.mazeData.height - 1 && mazeData.mazeData.maze[X].NullBasedArray[Y + 1 - 0] != 0 && !visited[X].NullBasedArray[Y + 1 - 0] && dist[X].NullBasedArray[Y + 1 - 0] > dist[X].NullBasedArray[Y - 0] + 1)
+            if (Y < mazeData.mazeData.height - 1 && mazeData.mazeData.maze[X].NullBasedArray[Y + 1] != 0 && !visited[X].NullBasedArray[Y + 1] && dist[X].NullBasedArray[Y + 1] > dist[X].NullBasedArray[Y] + 1)
             {
-                dist[X].NullBasedArray[Y + 1 - 0] = dist[X].NullBasedArray[Y - 0] + 1;
-                gameLogic_implementation.gameLogic_implementation.prev[X].NullBasedArray[Y + 1 - 0].x = X;
-                gameLogic_implementation.gameLogic_implementation.prev[X].NullBasedArray[Y + 1 - 0].y = Y;
+                dist[X].NullBasedArray[Y + 1] = dist[X].NullBasedArray[Y] + 1;
+                gameLogic_implementation.gameLogic_implementation.prev[X].NullBasedArray[Y + 1].x = X;
+                gameLogic_implementation.gameLogic_implementation.prev[X].NullBasedArray[Y + 1].y = Y;
             }
-            if (X > 0 && mazeData.mazeData.maze[X - 1].NullBasedArray[Y - 0] != 0 && !visited[X - 1].NullBasedArray[Y - 0] && dist[X - 1].NullBasedArray[Y - 0] > dist[X].NullBasedArray[Y - 0] + 1)
+            if (X > 0 && mazeData.mazeData.maze[X - 1].NullBasedArray[Y] != 0 && !visited[X - 1].NullBasedArray[Y] && dist[X - 1].NullBasedArray[Y] > dist[X].NullBasedArray[Y] + 1)
             {
-                dist[X - 1].NullBasedArray[Y - 0] = dist[X].NullBasedArray[Y - 0] + 1;
-                gameLogic_implementation.gameLogic_implementation.prev[X - 1].NullBasedArray[Y - 0].x = X;
-                gameLogic_implementation.gameLogic_implementation.prev[X - 1].NullBasedArray[Y - 0].y = Y;
+                dist[X - 1].NullBasedArray[Y] = dist[X].NullBasedArray[Y] + 1;
+                gameLogic_implementation.gameLogic_implementation.prev[X - 1].NullBasedArray[Y].x = X;
+                gameLogic_implementation.gameLogic_implementation.prev[X - 1].NullBasedArray[Y].y = Y;
             }
-            if (X < mazeData.mazeData.width - 1 && mazeData.mazeData.maze[X + 1].NullBasedArray[Y - 0] != 0 && !visited[X + 1].NullBasedArray[Y - 0] && dist[X + 1].NullBasedArray[Y - 0] > dist[X].NullBasedArray[Y - 0] + 1)
+            if (X < mazeData.mazeData.width - 1 && mazeData.mazeData.maze[X + 1].NullBasedArray[Y] != 0 && !visited[X + 1].NullBasedArray[Y] && dist[X + 1].NullBasedArray[Y] > dist[X].NullBasedArray[Y] + 1)
             {
-                dist[X + 1].NullBasedArray[Y - 0] = dist[X].NullBasedArray[Y - 0] + 1;
-                gameLogic_implementation.gameLogic_implementation.prev[X + 1].NullBasedArray[Y - 0].x = X;
-                gameLogic_implementation.gameLogic_implementation.prev[X + 1].NullBasedArray[Y - 0].y = Y;
+                dist[X + 1].NullBasedArray[Y] = dist[X].NullBasedArray[Y] + 1;
+                gameLogic_implementation.gameLogic_implementation.prev[X + 1].NullBasedArray[Y].x = X;
+                gameLogic_implementation.gameLogic_implementation.prev[X + 1].NullBasedArray[Y].y = Y;
             }
             // Stops as soon as the exit is picked, because its distance is final at that point.
             // The exit is never marked visited.
             if (X == fx && Y == fy)
                 break;
-            visited[X].NullBasedArray[Y - 0] = true;
+            visited[X].NullBasedArray[Y] = true;
         }
         while (!(min == int.MaxValue));
-        return dist[fx].NullBasedArray[fy - 0];
+        return dist[fx].NullBasedArray[fy];
       }
       /// <summary>
       /// Same setup as StartGame, but the maze and exit come from the loaded data, so no exit

@@ -31,15 +31,15 @@ namespace gameLogic_implementation
         {
             if (!gameFinished)
             {
-                int checkerCell = mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY - 0];
+                int checkerCell = mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY];
                 if (key == 87) // Up
                 {
-                    if (mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY - 1 - 0] != 0)
+                    if (mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY - 1] != 0)
                     {
                         GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
                         // Each cell is 12 pixels square, shifted by the maze offset.
                         GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
-                        checkerCell = mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY - 1 - 0];
+                        checkerCell = mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY - 1];
                         PlayerY--;
                         GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
                         GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
@@ -49,11 +49,11 @@ namespace gameLogic_implementation
                 else
                     if (key == 65) // Left
                     {
-                        if (mazeData.mazeData.maze[PlayerX - 1].NullBasedArray[PlayerY - 0] != 0)
+                        if (mazeData.mazeData.maze[PlayerX - 1].NullBasedArray[PlayerY] != 0)
                         {
                             GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
                             GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
-                            checkerCell = mazeData.mazeData.maze[PlayerX - 1].NullBasedArray[PlayerY - 0];
+                            checkerCell = mazeData.mazeData.maze[PlayerX - 1].NullBasedArray[PlayerY];
                             PlayerX--;
                             GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
                             GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
@@ -63,11 +63,11 @@ namespace gameLogic_implementation
                     else
                         if (key == 83) // Down
                         {
-                            if (mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY + 1 - 0] != 0)
+                            if (mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY + 1] != 0)
                             {
                                 GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
                                 GraphABC.GraphABC.FillRect(PlayerX  * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
-                                checkerCell = mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY + 1 - 0];
+                                checkerCell = mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY + 1];
                                 PlayerY++;
                                 GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
                                 GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
@@ -77,11 +77,11 @@ namespace gameLogic_implementation
                         else
                             if (key == 68) // Right
                             {
-                                if (mazeData.mazeData.maze[PlayerX + 1].NullBasedArray[PlayerY - 0] != 0)
+                                if (mazeData.mazeData.maze[PlayerX + 1].NullBasedArray[PlayerY] != 0)
                                 {
                                     GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
                                     GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);       
-                                    checkerCell = mazeData.mazeData.maze[PlayerX + 1].NullBasedArray[PlayerY - 0];
+                                    checkerCell = mazeData.mazeData.maze[PlayerX + 1].NullBasedArray[PlayerY];
                                     PlayerX++;
                                     GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
                                     GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
@@ -133,12 +133,12 @@ namespace gameLogic_implementation
             }
             // The loop stops at the first cell whose prev is -1; for a reachable exit that cell is
             // the start.
-            while (prev[X].NullBasedArray[Y - 0].x != -1 && prev[X].NullBasedArray[Y - 0].y != -1)
+            while (prev[X].NullBasedArray[Y].x != -1 && prev[X].NullBasedArray[Y].y != -1)
             {
                 int checker_x = X;
                 int checker_y = Y;
-                X = prev[checker_x].NullBasedArray[checker_y - 0].x;
-                Y = prev[checker_x].NullBasedArray[checker_y - 0].y;
+                X = prev[checker_x].NullBasedArray[checker_y].x;
+                Y = prev[checker_x].NullBasedArray[checker_y].y;
                 bool isCrossing = false;
                 // The crossing test looks at the cell that is painted, X,Y, the predecessor of the
                 // cell being left (checker).

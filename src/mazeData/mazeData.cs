@@ -25,7 +25,7 @@ namespace mazeData
 	        for (int y=0; y<=height; y++)
 	        {
 	            // 0 is a wall and is filled black; any nonzero value is open and filled white.
-	            if ((maze[x].NullBasedArray[y-0]==0))
+	            if ((maze[x].NullBasedArray[y]==0))
 	            {
 	            GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Black);
 	            }

@@ -23,35 +23,35 @@ namespace mazeGenerator
 	        {
 	            // The grid spans 0..width by 0..height inclusive, so maze[j] must hold at least
 	            // height+1 entries and maze at least width+1 rows.
-	            mazeData.mazeData.maze[j].NullBasedArray[i-0] = 0;
+	            mazeData.mazeData.maze[j].NullBasedArray[i] = 0;
 	        };
 	    };
 	    F = 1;
 	    x = mazeData.mazeData.sx;
 	    y = mazeData.mazeData.sy;
-	    mazeData.mazeData.maze[x].NullBasedArray[y-0] = F;
+	    mazeData.mazeData.maze[x].NullBasedArray[y] = F;
 	    // Depth-first carve: F is the step number of the current cell; cells hold their step
 	    // number, passages F+1, walls stay 0. Odd coordinates are cells, even ones are walls
 	    // between them.
 	    do
 	    {
 	        j = 0;
-	        if ((y-2>=1) && (mazeData.mazeData.maze[x].NullBasedArray[y-2-0]==0))
+	        if ((y-2>=1) && (mazeData.mazeData.maze[x].NullBasedArray[y-2]==0))
 	        {
 	            j+=1;
 	            used[j] = 2;
 	        };
-	        if ((y+2<=mazeData.mazeData.height) && (mazeData.mazeData.maze[x].NullBasedArray[y+2-0]==0))
+	        if ((y+2<=mazeData.mazeData.height) && (mazeData.mazeData.maze[x].NullBasedArray[y+2]==0))
 	        {
 	            j+=1;
 	            used[j] = 1;
 	        };
-	        if ((x-2>=1) && (mazeData.mazeData.maze[x-2].NullBasedArray[y-0]==0))
+	        if ((x-2>=1) && (mazeData.mazeData.maze[x-2].NullBasedArray[y]==0))
 	        {
 	            j+=1;
 	            used[j] = 4;
 	        };
-	        if ((x+2<=mazeData.mazeData.width) && (mazeData.mazeData.maze[x+2].NullBasedArray[y-0]==0))
+	        if ((x+2<=mazeData.mazeData.width) && (mazeData.mazeData.maze[x+2].NullBasedArray[y]==0))
 	        {
 	            j+=1;
 	            used[j] = 3;
@@ -61,25 +61,25 @@ namespace mazeGenerator
 	        // match wins.
 	        if (j==0)
 	        {
-	        if ((y-2>=1) && (mazeData.mazeData.maze[x].NullBasedArray[y-2-0]==F-1))
+	        if ((y-2>=1) && (mazeData.mazeData.maze[x].NullBasedArray[y-2]==F-1))
 	        {
 	            y-=2;
 	            F-=1;
 	        }
 	        else
-	        if ((y+2<=mazeData.mazeData.height) && (mazeData.mazeData.maze[x].NullBasedArray[y+2-0]==F-1))
+	        if ((y+2<=mazeData.mazeData.height) && (mazeData.mazeData.maze[x].NullBasedArray[y+2]==F-1))
 	        {
 	            y+=2;
 	            F-=1;
 	        }
 	        else
-	        if ((x-2>=1) && (mazeData.mazeData.maze[x-2].NullBasedArray[y-0]==F-1))
+	        if ((x-2>=1) && (mazeData.mazeData.maze[x-2].NullBasedArray[y]==F-1))
 	        {
 	            x-=2;
 	            F-=1;
 	        }
 	        else
-	        if ((x+2<=mazeData.mazeData.width) && (mazeData.mazeData.maze[x+2].NullBasedArray[y-0]==F-1))
+	        if ((x+2<=mazeData.mazeData.width) && (mazeData.mazeData.maze[x+2].NullBasedArray[y]==F-1))
 	        {
 	            x+=2;
 	            F-=1;
@@ -93,29 +93,29 @@ namespace mazeGenerator
 	            switch (used[PABCSystem.PABCSystem.Random(1, j)])
 	            {
 	            case 1:
-	                mazeData.mazeData.maze[x].NullBasedArray[y+1-0] = F+1;
-	                mazeData.mazeData.maze[x].NullBasedArray[y+2-0] = F+1;
+	                mazeData.mazeData.maze[x].NullBasedArray[y+1] = F+1;
+	                mazeData.mazeData.maze[x].NullBasedArray[y+2] = F+1;
 	                y+=2;
 	                
 	                break;
 	            
 	            case 2:
-	                mazeData.mazeData.maze[x].NullBasedArray[y-1-0] = F+1;
-	                mazeData.mazeData.maze[x].NullBasedArray[y-2-0] = F+1;
+	                mazeData.mazeData.maze[x].NullBasedArray[y-1] = F+1;
+	                mazeData.mazeData.maze[x].NullBasedArray[y-2] = F+1;
 	                y-=2;
 	                
 	                break;
 	            
 	            case 3:
-	                mazeData.mazeData.maze[x+1].NullBasedArray[y-0] = F+1;
-	                mazeData.mazeData.maze[x+2].NullBasedArray[y-0] = F+1;
+	                mazeData.mazeData.maze[x+1].NullBasedArray[y] = F+1;
+	                mazeData.mazeData.maze[x+2].NullBasedArray[y] = F+1;
 	                x+=2;
 	                
 	                break;
 	            
 	            case 4:
-	                mazeData.mazeData.maze[x-1].NullBasedArray[y-0] = F+1;
-	                mazeData.mazeData.maze[x-2].NullBasedArray[y-0] = F+1;
+	                mazeData.mazeData.maze[x-1].NullBasedArray[y] = F+1;
+	                mazeData.mazeData.maze[x-2].NullBasedArray[y] = F+1;
 	                x-=2;
 	                
 	                break;
@@ -126,7 +126,7 @@ namespace mazeGenerator
 	            F++;
 	        };
 	    }
-	    while(!(mazeData.mazeData.maze[x].NullBasedArray[y-0]==1));
+	    while(!(mazeData.mazeData.maze[x].NullBasedArray[y]==1));
 	    // Extra openings are made after carving, so the step numbers along carved paths stay as
 	    // the generator wrote them.
 	    mazeGenerator_implementation.mazeGenerator_implementation.removeRandomWalls();
@@ -137,7 +137,7 @@ namespace mazeGenerator
 	            for (j=0; j<=mazeData.mazeData.height; j++)
 	            {
 	                // In the editor mode every open cell is reset to 1, dropping the step numbers.
-	                if ((mazeData.mazeData.maze[i].NullBasedArray[j-0]!=0)) mazeData.mazeData.maze[i].NullBasedArray[j-0] = 1;
+	                if ((mazeData.mazeData.maze[i].NullBasedArray[j]!=0)) mazeData.mazeData.maze[i].NullBasedArray[j] = 1;
 	            };
 	        };
 	    };

@@ -21,15 +21,15 @@ namespace mazeGenerator_implementation
 	        if ((x/2!=1 & y/2!=1))
 	        {
 	            if ((PABCSystem.PABCSystem.Random(0,1)==1)) x+=1; else y+=1;
-	            if ((mazeData.mazeData.maze[x].NullBasedArray[y-0]==0))
+	            if ((mazeData.mazeData.maze[x].NullBasedArray[y]==0))
 	            {
 	                // A wall is opened only if it separates two open cells along one axis while
 	                // the cells on the other axis stay closed, so no 2x2 open block forms.
-	                bool flag = (mazeData.mazeData.maze[x-1].NullBasedArray[y-0]!=0) & (mazeData.mazeData.maze[x+1].NullBasedArray[y-0]!=0) & (mazeData.mazeData.maze[x].NullBasedArray[y+1-0]==0) & (mazeData.mazeData.maze[x].NullBasedArray[y-1-0]==0);
-	                flag = flag | ((mazeData.mazeData.maze[x-1].NullBasedArray[y-0]==0) & (mazeData.mazeData.maze[x+1].NullBasedArray[y-0]==0) & (mazeData.mazeData.maze[x].NullBasedArray[y+1-0]!=0) & (mazeData.mazeData.maze[x].NullBasedArray[y-1-0]!=0));
+	                bool flag = (mazeData.mazeData.maze[x-1].NullBasedArray[y]!=0) & (mazeData.mazeData.maze[x+1].NullBasedArray[y]!=0) & (mazeData.mazeData.maze[x].NullBasedArray[y+1]==0) & (mazeData.mazeData.maze[x].NullBasedArray[y-1]==0);
+	                flag = flag | ((mazeData.mazeData.maze[x-1].NullBasedArray[y]==0) & (mazeData.mazeData.maze[x+1].NullBasedArray[y]==0) & (mazeData.mazeData.maze[x].NullBasedArray[y+1]!=0) & (mazeData.mazeData.maze[x].NullBasedArray[y-1]!=0));
 	                // Int32.MaxValue/2 marks a passage added after carving, distinct from any step
 	                // number.
-	                if (flag) mazeData.mazeData.maze[x].NullBasedArray[y-0] = Int32.MaxValue/2;
+	                if (flag) mazeData.mazeData.maze[x].NullBasedArray[y] = Int32.MaxValue/2;
 	            };
 	        };
 	    };
