@@ -43,7 +43,6 @@ namespace gameInterface_implementation
         /// </summary>
         public static void gameInterfaceOnMouseDown(int x, int y, int mousebutton)
         {
-            bool flag = true;
             // The hit box runs from one unit to eight units, which is the exit button's left edge
             // plus its width of seven units. Nothing happens here while the confirmation is
             // already open.
@@ -57,7 +56,7 @@ namespace gameInterface_implementation
                 // Yes button: x from one unit to one and a half times seven units past it, y from
                 // three units over two thirds of three units. At 1920x1080 that is x 38..171, y
                 // 63..105.
-                if (mousebutton == 1 && flag && isWarning == true && x > (PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50)) && x < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50) + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50) / 2.0 * 7 && y > PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 && y < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 / 3 * 2)
+                if (mousebutton == 1 && isWarning == true && x > (PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50)) && x < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50) + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50) / 2.0 * 7 && y > PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 && y < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 / 3 * 2)
                 {
                     // The window is cleared and the move counter text reset before the mode menu
                     // is drawn, so no maze or counter text stays on screen; the moving keys are
@@ -72,7 +71,7 @@ namespace gameInterface_implementation
                     isWarning = false;
                 }
                 else
-                if (mousebutton == 1 && flag && isWarning && x > PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50 / 2) * 9 && x < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50 / 2) * 9 + PABCSystem.PABCSystem.Trunc(PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50 / 2) * 9 / 9) * 7 && y > PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 && y < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 / 3 * 2)
+                if (mousebutton == 1 && isWarning && x > PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50 / 2) * 9 && x < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50 / 2) * 9 + PABCSystem.PABCSystem.Trunc(PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenWidth() / 50 / 2) * 9 / 9) * 7 && y > PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 && y < PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 + PABCSystem.PABCSystem.Trunc(GraphABC.GraphABC.ScreenHeight() / 50) * 3 / 3 * 2)
                 {
                 	// No button: the exit button is redrawn over the confirmation, and the flag is
                 	// cleared so the exit button can be clicked again.

@@ -31,7 +31,6 @@ namespace gameLogic_implementation
         {
             if (!gameFinished)
             {
-                int checkerCell = mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY];
                 if (key == 87) // Up
                 {
                     if (mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY - 1] != 0)
@@ -39,7 +38,6 @@ namespace gameLogic_implementation
                         GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
                         // Each cell is 12 pixels square, shifted by the maze offset.
                         GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
-                        checkerCell = mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY - 1];
                         PlayerY--;
                         GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
                         GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
@@ -53,7 +51,6 @@ namespace gameLogic_implementation
                         {
                             GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
                             GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
-                            checkerCell = mazeData.mazeData.maze[PlayerX - 1].NullBasedArray[PlayerY];
                             PlayerX--;
                             GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
                             GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
@@ -67,7 +64,6 @@ namespace gameLogic_implementation
                             {
                                 GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
                                 GraphABC.GraphABC.FillRect(PlayerX  * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
-                                checkerCell = mazeData.mazeData.maze[PlayerX].NullBasedArray[PlayerY + 1];
                                 PlayerY++;
                                 GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
                                 GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
@@ -81,7 +77,6 @@ namespace gameLogic_implementation
                                 {
                                     GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
                                     GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);       
-                                    checkerCell = mazeData.mazeData.maze[PlayerX + 1].NullBasedArray[PlayerY];
                                     PlayerX++;
                                     GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Blue);
                                     GraphABC.GraphABC.FillRect(PlayerX * 12 + mazeData.mazeData.offsetX, PlayerY * 12 + mazeData.mazeData.offsetY, (PlayerX + 1) * 12 + mazeData.mazeData.offsetX, (PlayerY + 1) * 12 + mazeData.mazeData.offsetY);
@@ -112,10 +107,7 @@ namespace gameLogic_implementation
       /// shortest route of 20 gives (30-20)/20*100 = 50.
       /// </summary>
       public static string countPersentResult() {
-      	string locstrPersentResult;
-      	locstrPersentResult = "";
-        locstrPersentResult = PABCSystem.PABCSystem.IntToStr(PABCSystem.PABCSystem.Round((double)(playerPathCount - gameLogic.gameLogic.shortestPath) / gameLogic.gameLogic.shortestPath * 100));
-        return locstrPersentResult;
+        return PABCSystem.PABCSystem.IntToStr(PABCSystem.PABCSystem.Round((double)(playerPathCount - gameLogic.gameLogic.shortestPath) / gameLogic.gameLogic.shortestPath * 100));
       }
       /// <summary>
       /// Walks prev back from the exit and colours each step of the shortest route: blue where the

@@ -4,15 +4,12 @@ namespace mazeGenerator
 	{
 	public static void generateMaze()
 	{
-	    int i, j, F, x, y, offsetX;
+	    int i, j, F, x, y;
 	    var used = new int[4+1];
 	    // Start coordinates are odd: for an input width of 5, sx is one of 1, 3, 5, 7, 9, all
 	    // inside width 10.
 	    mazeData.mazeData.sx = PABCSystem.PABCSystem.Random(0, inputPanel.inputPanel.inputWidth-1)*2+1;
 	    mazeData.mazeData.sy = PABCSystem.PABCSystem.Random(0, inputPanel.inputPanel.inputHeight-1)*2+1;
-	    // This local offset is computed before width is updated below and is never read; the drawn
-	    // offset comes from drawMaze.
-	    offsetX = PABCSystem.PABCSystem.Trunc((GraphABC.GraphABC.ScreenWidth()-(mazeData.mazeData.width+2)*12)/2d);
 	    mazeData.mazeData.width = inputPanel.inputPanel.inputWidth*2;
 	    mazeData.mazeData.height = inputPanel.inputPanel.inputHeight*2;
 	    // Resizing repaints through GraphABC's own Redraw.

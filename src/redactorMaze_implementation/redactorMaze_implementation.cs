@@ -119,7 +119,6 @@ namespace redactorMaze_implementation
     /// </summary>
     public static void redactorMazeOnMouseDown(int x, int y, int mousebutton)
     {
-      var kv = true;
       //если нажали на клеточку лабиринта
       if ((mousebutton == 1) && (x > offsetX + 12) && (x < offsetX + width * 12) && (y > offsetY + 12) && (y < offsetY + height * 12))
       {
@@ -173,7 +172,7 @@ namespace redactorMaze_implementation
           drawButtonWarning();
         }
           else
-          if ((mousebutton == 1) && (kv) && isWarning && (x > Trunc(ScreenWidth() / 50.0)) && (x < Trunc(ScreenWidth() / 50.0) + Trunc(ScreenWidth() / 50.0) / 2.0 * 7) && (y > Trunc(ScreenHeight() / 50.0) * 3) && (y < Trunc(ScreenHeight() / 50.0) * 3 + Trunc(ScreenHeight() / 50.0) * 3 / 3.0 * 2))
+          if ((mousebutton == 1) && isWarning && (x > Trunc(ScreenWidth() / 50.0)) && (x < Trunc(ScreenWidth() / 50.0) + Trunc(ScreenWidth() / 50.0) / 2.0 * 7) && (y > Trunc(ScreenHeight() / 50.0) * 3) && (y < Trunc(ScreenHeight() / 50.0) * 3 + Trunc(ScreenHeight() / 50.0) * 3 / 3.0 * 2))
           {
             ClearWindow();
             NormalizeWindow();
@@ -188,7 +187,7 @@ namespace redactorMaze_implementation
             isRedactorForGeneratedMaze = false;
           }
             else
-            if ((mousebutton == 1) && (kv) && isWarning && (x > Trunc(ScreenWidth() / 50.0 / 2) * 9) && (x < Trunc(ScreenWidth() / 50.0 / 2) * 9 + Trunc(Trunc(ScreenWidth() / 50.0 / 2) * 9 / 9.0) * 7) && (y > Trunc(ScreenHeight() / 50.0) * 3) && (y < Trunc(ScreenHeight() / 50.0) * 3 + Trunc(ScreenHeight() / 50.0) * 3 / 3.0 * 2))
+            if ((mousebutton == 1) && isWarning && (x > Trunc(ScreenWidth() / 50.0 / 2) * 9) && (x < Trunc(ScreenWidth() / 50.0 / 2) * 9 + Trunc(Trunc(ScreenWidth() / 50.0 / 2) * 9 / 9.0) * 7) && (y > Trunc(ScreenHeight() / 50.0) * 3) && (y < Trunc(ScreenHeight() / 50.0) * 3 + Trunc(ScreenHeight() / 50.0) * 3 / 3.0 * 2))
             {
               drawButtonExit();
               isWarning = false;
